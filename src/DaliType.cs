@@ -1,0 +1,6 @@
+using System.Windows.Forms;
+using System.Net.Sockets;
+
+namespace DaliSystem
+{
+}
