@@ -1,5 +1,4 @@
 using System;
-using ManagedWifi;
 using DevComponents.DotNetBar;
 
 namespace DaliSystem

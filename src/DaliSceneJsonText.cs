@@ -1,4 +1,3 @@
-using DevComponents.DotNetBar.SuperGrid.Style;
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;

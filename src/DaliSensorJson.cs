@@ -1,7 +1,5 @@
 using System;
 using System.Net.NetworkInformation;
-using ManagedWifi.DbApp;
-using ManagedWifi.Wps;
 
 
 using System.Runtime.Serialization;

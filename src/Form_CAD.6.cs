@@ -1,4 +1,3 @@
-using ManagedWifi;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;

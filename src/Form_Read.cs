@@ -316,7 +316,7 @@ namespace DaliSystem
         }
 
         //Connect
-        private void Build_Connect()
+        internal void Build_Connect()
         {
             // The table is cleared and rebuilt from Parameter, with one row per assigned address
             // in ascending order from 0 to 63. Row numbers are therefore not short addresses; the
@@ -1008,7 +1008,7 @@ namespace DaliSystem
         }
 
         //Group
-        private void Build_Group()
+        internal void Build_Group()
         {
             if (frmParent.dgvX_Group.RowCount > 0)
             {
@@ -1109,7 +1109,7 @@ namespace DaliSystem
         }
         
         //Scene
-        private void Build_Scene()
+        internal void Build_Scene()
         {
             if (frmParent.dgvX_Scene.RowCount > 0)
             {
@@ -1396,7 +1396,7 @@ namespace DaliSystem
         }
 
         //Motion Control
-        private void Build_MC()
+        internal void Build_MC()
         {
             if (frmParent.dgvX_MC.RowCount > 0)
             {
@@ -2644,7 +2644,7 @@ namespace DaliSystem
         }
 
         //protion Control
-        private void Build_Sensor()
+        internal void Build_Sensor()
         {
             if (frmParent.dgvX_Sensor.RowCount > 0)
             {

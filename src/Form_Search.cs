@@ -35,12 +35,10 @@ namespace DaliSystem
             ok = ToDali.Write(daliAddress, daliCommand1, daliCommand2, responseExpected, out response, out responseStatus);
             // Every frame is logged, and the selection moves to the last entry so the list keeps
             // showing the newest line.
-            listBox1.Items.Add("Send:" + daliAddress.ToString("X2") + "," + daliCommand1.ToString("X2") + "," + daliCommand2.ToString("X2"));
-            listBox1.SelectedIndex = listBox1.Items.Count - 1;
+            Log("Send:" + daliAddress.ToString("X2") + "," + daliCommand1.ToString("X2") + "," + daliCommand2.ToString("X2"));
             if (responseExpected)
             {
-                listBox1.Items.Add("    Receive:" + responseStatus.ToString("X2") + "," + response.ToString("X2"));
-                listBox1.SelectedIndex = listBox1.Items.Count - 1;
+                Log("    Receive:" + responseStatus.ToString("X2") + "," + response.ToString("X2"));
                 // Only statuses 1, 2 and 3 count as a reply. For anything else both outputs are
                 // zeroed and the result is false, so callers testing ResponseStatus == 2 or
                 // Response == 1 see a failed read as a mismatch. The list entry above shows the
@@ -54,6 +52,16 @@ namespace DaliSystem
 
             }
             return ok;
+        }
+
+        // The search runs on its own thread, so the list is written on the form's thread.
+        private void Log(string line)
+        {
+            Invoke((MethodInvoker)delegate
+            {
+                listBox1.Items.Add(line);
+                listBox1.SelectedIndex = listBox1.Items.Count - 1;
+            });
         }
 
         private void Form_Search_Load(object sender, EventArgs eventArgs)
@@ -214,7 +222,7 @@ namespace DaliSystem
             // notice and after the retry prompt.
             WriteToDali(0xff, 26, 0, false, out Response, out ResponseStatus);//在单按钮或多按钮搜索时，调用此命令来搜索出正确的设备地址
             WriteToDali(0xff, 26, 0, false, out Response, out ResponseStatus);//在单按钮或多按钮搜索时，调用此命令来搜索出正确的设备地址
-            Close();
+            BeginInvoke(new MethodInvoker(Close));
         }
 
         // 搜索图标以重新搜索
@@ -227,14 +235,17 @@ namespace DaliSystem
             // is started.
             WriteToDali(0xff, 26, 0, false, out Response, out ResponseStatus);
             WriteToDali(0xff, 26, 0, false, out Response, out ResponseStatus);
-            if (threadToPlay != null)
-            {
-                threadToPlay.Abort();
-            }
+            // reLoad runs on the search thread itself, so the new search starts before that
+            // thread is ended.
+            Thread old = threadToPlay;
             ThreadStart threadStart = new ThreadStart(Search);
             threadToPlay = new Thread(threadStart);
             threadToPlay.IsBackground = true;
             threadToPlay.Start();
+            if (old != null)
+            {
+                old.Abort();
+            }
         }
         // 退出搜索函数
         private void buttonX1_Click(object sender, EventArgs e)

@@ -61,7 +61,9 @@ namespace DaliSystem
 				labelX1.Text = "Time:";
 				labelX2.Text = "Start Date：";
 				buttonX_OK.Text = "OK";
+			buttonX_OK.Click += new System.EventHandler(buttonX_OK_Click);
 				buttonX_Cancle.Text = "Cancle";
+			buttonX_Cancle.Click += new System.EventHandler(buttonX_Cancle_Click);
 			}
 			int num;
 			// Any other test type, including the 0 left by the parameterless constructor, gets the
@@ -127,6 +129,23 @@ namespace DaliSystem
 			// Index is hour*4 + minute/15, matching the 96 items built above; 12:40 gives 48+2 =
 			// 50, "12:30".
 			comboBoxEx_time.SelectedIndex = dateTime2.Hour * 4 + dateTime2.Minute / 15;
+		}
+
+		/// <summary>
+		/// The interval is the selected item (0 "inactive"), and the time goes back to quarter
+		/// hours from now until the chosen date and time of day, the reverse of Load.
+		/// </summary>
+		private void buttonX_OK_Click(object sender, System.EventArgs e)
+		{
+			interval = comboBoxEx_interval.SelectedIndex;
+			DateTime start = monthCalendar1.SelectionStart.Date.AddMinutes((double)(comboBoxEx_time.SelectedIndex * 15));
+			time = (int)Math.Ceiling((start - DateTime.Now).TotalMinutes / 15);
+			DialogResult = DialogResult.OK;
+		}
+
+		private void buttonX_Cancle_Click(object sender, System.EventArgs e)
+		{
+			DialogResult = DialogResult.Cancel;
 		}
 
 		protected override void Dispose(bool disposing)

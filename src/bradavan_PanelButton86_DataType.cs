@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DaliSystem;
-using System_Config;
 
 namespace DaliSystem
 {
@@ -26,6 +25,12 @@ namespace DaliSystem
             BUTTON4,
             BUTTON6,
             BUTTON4_ROTATE1,
+            // The names the panel table in bradavan_PanelButton86_DataDeclaration keys on.
+            PANEL_BUTTON1 = BUTTON2,
+            PANEL_BUTTON2 = BUTTON3,
+            PANEL_BUTTON4 = BUTTON4,
+            PANEL_BUTTON6 = BUTTON6,
+            PANEL_BUTTON4_ROTATE = BUTTON4_ROTATE1,
         };
         //按键背光
         public enum PANEL_BUTTON_BACKLIGHT_LEVEL

@@ -1,0 +1,295 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace DaliSystem
+{
+    /// <summary>
+    /// The main window: the five tables the forms fill, the link to the gateway, and a menu that
+    /// opens each form. After a form that changes Parameter.daliParameter closes, the tables are
+    /// rebuilt from what it holds, by the same Build_* steps Form_Read uses.
+    /// </summary>
+    public partial class Form_Main : Form
+    {
+        public delegate void MyMethod();
+        /// <summary>
+        /// "Value" or "Percent", as the last scene read asked for; Form_Read's Build_Scene uses it.
+        /// </summary>
+        private string sceneSwitch = "Value";
+        // Emergency test interval and start offset: index 0 the function test (days), 1 the
+        // duration test (weeks), as Form_TestTimeConfigure returns them.
+        private int[] testInterval = { 7, 7 };
+        private int[] testTime = { 12, 12 };
+
+        public Form_Main()
+        {
+            InitializeComponent();
+            AddColumns(dgvX_Connected, 0, "Address", "Name", "Physical Min", "Type", "Device Version", "Firmware", "DTR", "Random Address", "Power On", "System Failure", "Max", "Min", "Fade Rate", "Fade Time", "Power On Colour(K)", "System Failure Colour(K)");
+            AddColumns(dgvX_Group, 1, "Gear");
+            AddColumns(dgvX_Scene, 0, "Gear", "Type");
+            AddColumns(dgvX_MC, 0, "Address", "Name", "Target", "Voice", "Enable", "Command A", "Command B", "Delay A-B", "Command C", "Command D", "Delay C-D", "Command E", "Delay E");
+            AddColumns(dgvX_Sensor, 0, "Address");
+            for (int i = 0; i < 16; i++)
+            {
+                AddColumns(dgvX_Group, 1, "Group " + i);
+                AddColumns(dgvX_Scene, 0, "Scene " + i);
+                AddColumns(dgvX_Sensor, 0, "Event " + i);
+            }
+        }
+
+        /// <summary>
+        /// Adds text columns, or check box columns from the index checkFrom on (0 for none).
+        /// </summary>
+        private static void AddColumns(DataGridView grid, int checkFrom, params string[] headers)
+        {
+            foreach (string header in headers)
+            {
+                DataGridViewColumn column;
+                if (checkFrom > 0 && grid.Columns.Count >= checkFrom)
+                {
+                    column = new DataGridViewCheckBoxColumn();
+                }
+                else
+                {
+                    column = new DataGridViewTextBoxColumn();
+                }
+                column.HeaderText = header;
+                column.SortMode = DataGridViewColumnSortMode.NotSortable;
+                grid.Columns.Add(column);
+            }
+        }
+
+        private void Form_Main_Load(object sender, EventArgs e)
+        {
+            Text = Parameter.AppName;
+            textBox_IP.Text = Parameter.IP;
+            textBox_Port.Text = Parameter.Port;
+            SetLanguage();
+        }
+
+        private void SetLanguage()
+        {
+            bool chinese = Parameter.language.Equals("Chinese");
+            fileToolStripMenuItem.Text = chinese ? "文件" : "File";
+            exitToolStripMenuItem.Text = chinese ? "退出" : "Exit";
+            commissionToolStripMenuItem.Text = chinese ? "调试" : "Commission";
+            addGearToolStripMenuItem.Text = chinese ? "离线添加设备" : "Add gear offline";
+            readToolStripMenuItem.Text = chinese ? "读取" : "Read";
+            readGearToolStripMenuItem.Text = chinese ? "读取设备" : "Gear";
+            readGroupToolStripMenuItem.Text = chinese ? "读取组" : "Groups";
+            readSceneValueToolStripMenuItem.Text = chinese ? "读取场景（数值）" : "Scenes (values)";
+            readScenePercentToolStripMenuItem.Text = chinese ? "读取场景（百分比）" : "Scenes (percent)";
+            readMCToolStripMenuItem.Text = chinese ? "读取多功能控制器" : "Multi-controllers";
+            readSensorToolStripMenuItem.Text = chinese ? "读取传感器" : "Sensors";
+            searchToolStripMenuItem.Text = chinese ? "搜索按键面板" : "Search a panel";
+            settingToolStripMenuItem.Text = chinese ? "设置" : "Settings";
+            functionTestToolStripMenuItem.Text = chinese ? "功能测试时间" : "Function test time";
+            durationTestToolStripMenuItem.Text = chinese ? "持续时间测试时间" : "Duration test time";
+            languageToolStripMenuItem.Text = chinese ? "语言" : "Language";
+            chineseToolStripMenuItem.Text = chinese ? "中文" : "中文";
+            englishToolStripMenuItem.Text = chinese ? "English" : "English";
+            tabPage_Connected.Text = chinese ? "设备" : "Gear";
+            tabPage_Group.Text = chinese ? "组" : "Groups";
+            tabPage_Scene.Text = chinese ? "场景" : "Scenes";
+            tabPage_MC.Text = chinese ? "多功能控制器" : "Multi-controllers";
+            tabPage_Sensor.Text = chinese ? "传感器" : "Sensors";
+            label_Port.Text = chinese ? "端口" : "Port";
+            button_Connect.Text = chinese ? "连接" : "Connect";
+            button_Disconnect.Text = chinese ? "断开" : "Disconnect";
+            chineseToolStripMenuItem.Checked = chinese;
+            englishToolStripMenuItem.Checked = !chinese;
+        }
+
+        /// <summary>
+        /// Rebuilds the five tables from Parameter.daliParameter.
+        /// </summary>
+        public void RefreshTables()
+        {
+            using (Form_Read reader = new Form_Read(this))
+            {
+                reader.Scene_switch = sceneSwitch;
+                reader.Build_Connect();
+                reader.Build_Group();
+                reader.Build_Scene();
+                reader.Build_MC();
+                reader.Build_Sensor();
+            }
+        }
+
+        /// <summary>
+        /// Writes the gear names again after a name was read: the address of each row comes from
+        /// cell 0 of the gear table, and from the "[NN]" prefix of the group and scene tables.
+        /// </summary>
+        public void RenameGear()
+        {
+            foreach (DataGridViewRow row in dgvX_Connected.Rows)
+            {
+                int address = Convert.ToInt32(row.Cells[0].Value);
+                row.Cells[1].Value = Parameter.daliParameter.ECG_Special[address].Name ? Output.OutputGearName((byte)address) : "N/A";
+            }
+            foreach (DataGridView grid in new DataGridView[] { dgvX_Group, dgvX_Scene })
+            {
+                foreach (DataGridViewRow row in grid.Rows)
+                {
+                    int address = Convert.ToInt32(row.Cells[0].Value.ToString().Substring(1, 2));
+                    row.Cells[0].Value = "[" + address / 10 + address % 10 + "]-" + Output.OutputGearName((byte)address);
+                }
+            }
+        }
+
+        private void ShowMessage(string chinese, string english)
+        {
+            bool zh = Parameter.language.Equals("Chinese");
+            Form_MessageBox.btnOK.Text = zh ? "确定" : "Confirm";
+            Form_MessageBox.Show(zh ? chinese : english, zh ? "提示信息" : "Prompt information", Form_MessageBox.CYButtons.OK);
+        }
+
+        private void button_Connect_Click(object sender, EventArgs e)
+        {
+            Parameter.IP = textBox_IP.Text.Trim();
+            Parameter.Port = textBox_Port.Text.Trim();
+            int port;
+            if (int.TryParse(Parameter.Port, out port) && port > 0 && port < 65536 && ToDali.Connect(Parameter.IP, port))
+            {
+                Parameter.ConnectType = "TCP";
+                label_State.Text = "TCP " + Parameter.IP + ":" + port;
+            }
+            else
+            {
+                Parameter.ConnectType = "Virtual";
+                label_State.Text = "Virtual";
+                ShowMessage("无法连接网关 " + Parameter.IP + ":" + Parameter.Port + "。", "Cannot connect to the gateway at " + Parameter.IP + ":" + Parameter.Port + ".");
+            }
+        }
+
+        private void button_Disconnect_Click(object sender, EventArgs e)
+        {
+            ToDali.Disconnect();
+            Parameter.ConnectType = "Virtual";
+            label_State.Text = "Virtual";
+        }
+
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void addGearToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (Form_AddGear form = new Form_AddGear())
+            {
+                form.ShowDialog(this);
+            }
+            RefreshTables();
+        }
+
+        private void Read(int state, string scene)
+        {
+            sceneSwitch = scene;
+            using (Form_Read form = new Form_Read(this))
+            {
+                form.state = state;
+                form.Scene_switch = scene;
+                form.AddressList = new List<int>();
+                for (int i = 0; i < 64; i++)
+                {
+                    form.AddressList.Add(i);
+                }
+                form.ShowDialog(this);
+            }
+        }
+
+        private void readGearToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Read(0, sceneSwitch);
+            tabControl1.SelectedTab = tabPage_Connected;
+        }
+
+        private void readGroupToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Read(1, sceneSwitch);
+            tabControl1.SelectedTab = tabPage_Group;
+        }
+
+        private void readSceneValueToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Read(2, "Value");
+            tabControl1.SelectedTab = tabPage_Scene;
+        }
+
+        private void readScenePercentToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Read(2, "Percent");
+            tabControl1.SelectedTab = tabPage_Scene;
+        }
+
+        private void readMCToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Read(3, sceneSwitch);
+            tabControl1.SelectedTab = tabPage_MC;
+        }
+
+        private void readSensorToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Read(4, sceneSwitch);
+            tabControl1.SelectedTab = tabPage_Sensor;
+        }
+
+        /// <summary>
+        /// After the search, the found panel's row in the controller table is selected.
+        /// </summary>
+        private void searchToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string name;
+            using (Form_Search form = new Form_Search())
+            {
+                form.ShowDialog(this);
+                name = form.name;
+            }
+            RefreshTables();
+            tabControl1.SelectedTab = tabPage_MC;
+            foreach (DataGridViewRow row in dgvX_MC.Rows)
+            {
+                if (name.Length > 2 && Convert.ToInt32(row.Cells[0].Value) == Convert.ToInt32(name.Substring(1, name.Length - 2)))
+                {
+                    dgvX_MC.CurrentCell = row.Cells[0];
+                }
+            }
+        }
+
+        private void TestTime(byte testType)
+        {
+            using (Form_TestTimeConfigure form = new Form_TestTimeConfigure(testType, testInterval[testType], testTime[testType]))
+            {
+                form.language = Parameter.language;
+                if (form.ShowDialog(this) == DialogResult.OK)
+                {
+                    testInterval[testType] = form.interval;
+                    testTime[testType] = form.time;
+                }
+            }
+        }
+
+        private void functionTestToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            TestTime(0);
+        }
+
+        private void durationTestToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            TestTime(1);
+        }
+
+        private void chineseToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Parameter.language = "Chinese";
+            SetLanguage();
+        }
+
+        private void englishToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Parameter.language = "English";
+            SetLanguage();
+        }
+    }
+}
