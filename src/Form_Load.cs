@@ -4475,6 +4475,9 @@ namespace DaliSystem
                         {
                             Parameter.daliParameter.daliSensor[this.sensor_num + 48].TYPE = daliResponse;
                         }
+                        // The readers below see every sensor disabled by the pass before, so the state
+                        // found then is kept for the pass that enables them again.
+                        bool sensorenable = Parameter.daliParameter.daliSensor[this.sensor_num + 48].ENABLE;
                         if (Parameter.daliParameter.daliSensor[this.sensor_num + 48].TYPE == DALI_DataType.SENSOR_INPUT_OPEN)
                         {
                             if (isAll == true)
@@ -4496,6 +4499,7 @@ namespace DaliSystem
                                 ReadSensor((byte)(sensor_num + 48));
                             }
                         }
+                        Parameter.daliParameter.daliSensor[this.sensor_num + 48].ENABLE = sensorenable;
                     }
                     progressBar1.Value++;
                     sensor_num++;
@@ -4709,7 +4713,8 @@ namespace DaliSystem
                     WriteToDali((byte)(this.sensor_num + 0x40), 0x00, 0x88, true, out daliResponse, out responseStatus);//读取DTR为失能状态
                     if (responseStatus == DALI_Handle.RESPONSE_YES)
                     {
-                        Parameter.daliParameter.daliSensor[this.sensor_num].ENABLE = true;
+                        // State 3 is enabled, as Form_Read reads it; a disabled sensor stays off.
+                        Parameter.daliParameter.daliSensor[this.sensor_num].ENABLE = daliResponse == 0x03;
                     }
                     this.sensor_num++;
                     progressBar1.Value++;

@@ -20,6 +20,12 @@ namespace DaliSystem
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.commissionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.addGearToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.randomAllToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.randomNewToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.askAddressToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.physicalSequenceToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.physicalRecogniseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.loadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.readToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.readGearToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.readGroupToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -96,7 +102,13 @@ namespace DaliSystem
             // commissionToolStripMenuItem
             // 
             this.commissionToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.addGearToolStripMenuItem});
+            this.addGearToolStripMenuItem,
+            this.randomAllToolStripMenuItem,
+            this.randomNewToolStripMenuItem,
+            this.askAddressToolStripMenuItem,
+            this.physicalSequenceToolStripMenuItem,
+            this.physicalRecogniseToolStripMenuItem,
+            this.loadToolStripMenuItem});
             this.commissionToolStripMenuItem.Name = "commissionToolStripMenuItem";
             this.commissionToolStripMenuItem.Text = "Commission";
             // 
@@ -105,6 +117,42 @@ namespace DaliSystem
             this.addGearToolStripMenuItem.Name = "addGearToolStripMenuItem";
             this.addGearToolStripMenuItem.Text = "Add gear offline";
             this.addGearToolStripMenuItem.Click += new System.EventHandler(this.addGearToolStripMenuItem_Click);
+            // 
+            // randomAllToolStripMenuItem
+            // 
+            this.randomAllToolStripMenuItem.Name = "randomAllToolStripMenuItem";
+            this.randomAllToolStripMenuItem.Text = "Random addressing (all gear)";
+            this.randomAllToolStripMenuItem.Click += new System.EventHandler(this.randomAllToolStripMenuItem_Click);
+            // 
+            // randomNewToolStripMenuItem
+            // 
+            this.randomNewToolStripMenuItem.Name = "randomNewToolStripMenuItem";
+            this.randomNewToolStripMenuItem.Text = "Random addressing (unaddressed gear)";
+            this.randomNewToolStripMenuItem.Click += new System.EventHandler(this.randomNewToolStripMenuItem_Click);
+            // 
+            // askAddressToolStripMenuItem
+            // 
+            this.askAddressToolStripMenuItem.Name = "askAddressToolStripMenuItem";
+            this.askAddressToolStripMenuItem.Text = "Ask for each address";
+            this.askAddressToolStripMenuItem.CheckOnClick = true;
+            // 
+            // physicalSequenceToolStripMenuItem
+            // 
+            this.physicalSequenceToolStripMenuItem.Name = "physicalSequenceToolStripMenuItem";
+            this.physicalSequenceToolStripMenuItem.Text = "Physical addressing (in sequence)";
+            this.physicalSequenceToolStripMenuItem.Click += new System.EventHandler(this.physicalSequenceToolStripMenuItem_Click);
+            // 
+            // physicalRecogniseToolStripMenuItem
+            // 
+            this.physicalRecogniseToolStripMenuItem.Name = "physicalRecogniseToolStripMenuItem";
+            this.physicalRecogniseToolStripMenuItem.Text = "Physical addressing (recognise)";
+            this.physicalRecogniseToolStripMenuItem.Click += new System.EventHandler(this.physicalRecogniseToolStripMenuItem_Click);
+            // 
+            // loadToolStripMenuItem
+            // 
+            this.loadToolStripMenuItem.Name = "loadToolStripMenuItem";
+            this.loadToolStripMenuItem.Text = "Full load";
+            this.loadToolStripMenuItem.Click += new System.EventHandler(this.loadToolStripMenuItem_Click);
             // 
             // readToolStripMenuItem
             // 
@@ -394,6 +442,12 @@ namespace DaliSystem
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem commissionToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem addGearToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem randomAllToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem randomNewToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem askAddressToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem physicalSequenceToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem physicalRecogniseToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem loadToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem readToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem readGearToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem readGroupToolStripMenuItem;

@@ -74,6 +74,12 @@ namespace DaliSystem
             exitToolStripMenuItem.Text = chinese ? "退出" : "Exit";
             commissionToolStripMenuItem.Text = chinese ? "调试" : "Commission";
             addGearToolStripMenuItem.Text = chinese ? "离线添加设备" : "Add gear offline";
+            randomAllToolStripMenuItem.Text = chinese ? "随机编址（全部设备）" : "Random addressing (all gear)";
+            randomNewToolStripMenuItem.Text = chinese ? "随机编址（未编址设备）" : "Random addressing (unaddressed gear)";
+            askAddressToolStripMenuItem.Text = chinese ? "逐个指定地址" : "Ask for each address";
+            physicalSequenceToolStripMenuItem.Text = chinese ? "物理编址（顺序）" : "Physical addressing (in sequence)";
+            physicalRecogniseToolStripMenuItem.Text = chinese ? "物理编址（识别）" : "Physical addressing (recognise)";
+            loadToolStripMenuItem.Text = chinese ? "全部读取" : "Full load";
             readToolStripMenuItem.Text = chinese ? "读取" : "Read";
             readGearToolStripMenuItem.Text = chinese ? "读取设备" : "Gear";
             readGroupToolStripMenuItem.Text = chinese ? "读取组" : "Groups";
@@ -101,14 +107,18 @@ namespace DaliSystem
         }
 
         /// <summary>
-        /// Rebuilds the five tables from Parameter.daliParameter.
+        /// Rebuilds the five tables from Parameter.daliParameter; the gear table too unless the
+        /// form that ran keeps it itself.
         /// </summary>
-        public void RefreshTables()
+        public void RefreshTables(bool gearTable = true)
         {
             using (Form_Read reader = new Form_Read(this))
             {
                 reader.Scene_switch = sceneSwitch;
-                reader.Build_Connect();
+                if (gearTable)
+                {
+                    reader.Build_Connect();
+                }
                 reader.Build_Group();
                 reader.Build_Scene();
                 reader.Build_MC();
@@ -177,6 +187,78 @@ namespace DaliSystem
         private void addGearToolStripMenuItem_Click(object sender, EventArgs e)
         {
             using (Form_AddGear form = new Form_AddGear())
+            {
+                form.ShowDialog(this);
+            }
+            RefreshTables();
+        }
+
+        /// <summary>
+        /// Random addressing within the address range the user picks; with "Ask for each
+        /// address" checked, each found gear's address is asked for.
+        /// </summary>
+        private void RandomAddressing(bool all)
+        {
+            using (Form_Address3 range = new Form_Address3())
+            {
+                if (range.ShowDialog(this) != DialogResult.OK || range.AddressList.Count == 0)
+                {
+                    return;
+                }
+                using (Form_Random form = new Form_Random(this))
+                {
+                    form.all = all;
+                    form.Mode = askAddressToolStripMenuItem.Checked ? 2 : 1;
+                    form.MinAddress = range.AddressList[0];
+                    form.MaxAddress = range.AddressList[range.AddressList.Count - 1];
+                    form.ShowDialog(this);
+                }
+            }
+            RefreshTables(false);
+            tabControl1.SelectedTab = tabPage_Connected;
+        }
+
+        private void randomAllToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            RandomAddressing(true);
+        }
+
+        private void randomNewToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            RandomAddressing(false);
+        }
+
+        /// <summary>
+        /// Type 1 gives the pressed controllers the addresses from the first free one on; type 2
+        /// recognises addressed controllers and gives new ones the lowest free address.
+        /// </summary>
+        private void PhysicalAddressing(int type)
+        {
+            using (Form_Physical form = new Form_Physical(this))
+            {
+                form.Type = type;
+                while (form.Phy_start < 112 && Parameter.daliParameter.daliMC[form.Phy_start].ADDRESS_ASSIGNED)
+                {
+                    form.Phy_start++;
+                }
+                form.ShowDialog(this);
+            }
+            tabControl1.SelectedTab = tabPage_MC;
+        }
+
+        private void physicalSequenceToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            PhysicalAddressing(1);
+        }
+
+        private void physicalRecogniseToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            PhysicalAddressing(2);
+        }
+
+        private void loadToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (Form_Load form = new Form_Load())
             {
                 form.ShowDialog(this);
             }

@@ -305,13 +305,13 @@ namespace DaliSystem
                                     if (insert == false)
                                     {
                                         createNewPlaceInDeviceList(i);
-                                        write_result = WriteToDali((byte)((dev_addr * 2) | 0x01), 0x99, true, out response, out responseStatus, out Error);
+                                        write_result = WriteToDali((byte)((i * 2) | 0x01), 0x99, true, out response, out responseStatus, out Error);
                                         if (write_result == true)
                                         {
                                             setDaliDeviceListType(i, response);
                                         }
 
-                                        write_result = WriteToDali((byte)((dev_addr * 2) | 0x01), 0x97, true, out response, out responseStatus, out Error);
+                                        write_result = WriteToDali((byte)((i * 2) | 0x01), 0x97, true, out response, out responseStatus, out Error);
                                         if (write_result == true)
                                         {
                                             setDaliDeviceListVersion(i, response);
@@ -327,7 +327,6 @@ namespace DaliSystem
                                     if (insert == true)
                                     {
                                         frmParent.dgvX_Connected.Rows.RemoveAt(row_num);
-                                        row_num++;
                                     }
                                 }
 
@@ -1013,32 +1012,32 @@ namespace DaliSystem
                 if (shortAddress == int.Parse(frmParent.dgvX_Connected.Rows[row].Cells[0].Value.ToString()))
                 {
                     frmParent.dgvX_Connected.Rows[row].Cells[2].Value = 
-                        Parameter.GearparameterRead[row, 2] ? 
+                        Parameter.GearparameterRead[shortAddress, 2] ? 
                         Parameter.daliParameter.daliECG[shortAddress].PHYSICAL_MIN_LEVER.ToString() : "N/A";
                     frmParent.dgvX_Connected.Rows[row].Cells[6].Value = 
-                        Parameter.GearparameterRead[row, 5] ? 
+                        Parameter.GearparameterRead[shortAddress, 5] ? 
                         Parameter.daliParameter.daliECG[shortAddress].DTR.ToString() : "N/A";
                     frmParent.dgvX_Connected.Rows[row].Cells[8].Value = 
-                        Parameter.GearparameterRead[row, 7] ? 
+                        Parameter.GearparameterRead[shortAddress, 7] ? 
                         Parameter.daliParameter.daliECG[shortAddress].POWER_ON_LEVER.ToString() : "N/A";
                     frmParent.dgvX_Connected.Rows[row].Cells[9].Value = 
-                        Parameter.GearparameterRead[row, 8] ? 
+                        Parameter.GearparameterRead[shortAddress, 8] ? 
                         Parameter.daliParameter.daliECG[shortAddress].SYS_FAILURE_LEVEL.ToString() : "N/A";
                     // Type 20 leaves columns 10 to 13 as "N/A". For that type ReadDevice1 keeps
                     // the 0xA1 and 0xA5 answers in ECG_Special instead.
-                    if (Parameter.daliParameter.daliECG[row].DEVICE_TYPE != 20)
+                    if (Parameter.daliParameter.daliECG[shortAddress].DEVICE_TYPE != 20)
                     {
                         frmParent.dgvX_Connected.Rows[row].Cells[10].Value = 
-                            Parameter.GearparameterRead[row, 9] ? 
+                            Parameter.GearparameterRead[shortAddress, 9] ? 
                             Parameter.daliParameter.daliECG[shortAddress].MAX_LEVEL.ToString() : "N/A";
                         frmParent.dgvX_Connected.Rows[row].Cells[11].Value =
-                            Parameter.GearparameterRead[row, 10] ? 
+                            Parameter.GearparameterRead[shortAddress, 10] ? 
                             Parameter.daliParameter.daliECG[shortAddress].MIN_LEVEL.ToString() : "N/A";
                         frmParent.dgvX_Connected.Rows[row].Cells[12].Value = 
-                            Parameter.GearparameterRead[row, 11] ? 
+                            Parameter.GearparameterRead[shortAddress, 11] ? 
                             Parameter.daliParameter.daliECG[shortAddress].FADE_RATE.ToString() : "N/A";
                         frmParent.dgvX_Connected.Rows[row].Cells[13].Value = 
-                            Parameter.GearparameterRead[row, 12] ? 
+                            Parameter.GearparameterRead[shortAddress, 12] ? 
                             Parameter.daliParameter.daliECG[shortAddress].FADE_TIME.ToString() : "N/A";
                     }
                     else
@@ -1053,13 +1052,13 @@ namespace DaliSystem
                             "N/A";
                     }
                     // Colour columns are filled only for type 8, the only type ReadColor runs for.
-                    if (Parameter.daliParameter.daliECG[row].DEVICE_TYPE == 0x08)
+                    if (Parameter.daliParameter.daliECG[shortAddress].DEVICE_TYPE == 0x08)
                     {
                         frmParent.dgvX_Connected.Rows[row].Cells[14].Value =
-                            Parameter.GearparameterRead[row, 14] ? 
+                            Parameter.GearparameterRead[shortAddress, 14] ? 
                             Parameter.daliParameter.daliECG[shortAddress].POWER_ON_COLOR.ToString() : "N/A";
                         frmParent.dgvX_Connected.Rows[row].Cells[15].Value =
-                            Parameter.GearparameterRead[row, 15] ? 
+                            Parameter.GearparameterRead[shortAddress, 15] ? 
                             Parameter.daliParameter.daliECG[shortAddress].SYS_FAILURE_COLOR.ToString() : "N/A";
                     }
                     else
@@ -1068,8 +1067,8 @@ namespace DaliSystem
                         frmParent.dgvX_Connected.Rows[row].Cells[15].Value = "N/A";
                     }
                     frmParent.dgvX_Connected.Rows[row].Cells[4].Value = 
-                        Parameter.GearparameterRead[row, 13] ? 
-                        Parameter.daliParameter.daliECG[row].DEVICE_VERSION.ToString() : "N/A";
+                        Parameter.GearparameterRead[shortAddress, 13] ? 
+                        Parameter.daliParameter.daliECG[shortAddress].DEVICE_VERSION.ToString() : "N/A";
                     break;
                 }
             }

@@ -642,3 +642,15 @@ namespace DaliSystem
         }
     }
 }
+
+namespace DaliSystem
+{
+    /// <summary>
+    /// Columns of Parameter.LCD86parameterRead: 0-15 scenes, 16-31 devices, 32-37 curtains, then
+    /// the system settings.
+    /// </summary>
+    public static class LCD86Type
+    {
+        public const int SETTINGBASE = 38;
+    }
+}

@@ -155,7 +155,9 @@ namespace DaliGateway
             openSensor.Memory[0x10, 0] = 0x01;
             bus.Devices.AddRange(new[] { sensor, openSensor });
             bus.Devices.Add(new InputDevice(6, 144, 0x86, 1));
-            bus.Devices.Add(new InputDevice(7, 176, 0x87, 1));
+            InputDevice button86 = new InputDevice(7, 176, 0x87, 1);
+            button86.Memory[0, 8] = 3;      // the 4-button panel
+            bus.Devices.Add(button86);
             bus.Devices.Add(new InputDevice(8, 0, 0x00, 1));
             return bus;
         }

@@ -57,21 +57,45 @@ namespace DaliSystem.Tests
         }
 
         /// <summary>
-        /// Runs the action on the first shown form of type T, once, from the UI thread.
+        /// Runs the action once, from the UI thread, as soon as the condition holds.
         /// </summary>
-        public static void WhenShown<T>(Action<T> action) where T : Form
+        public static void When(Func<bool> condition, Action action)
         {
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (sender, e) =>
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (form != null)
+                if (condition())
                 {
                     timer.Dispose();
-                    action(form);
+                    action();
                 }
             };
             timer.Start();
+        }
+
+        /// <summary>
+        /// Runs the action on the first shown form of type T.
+        /// </summary>
+        public static void WhenShown<T>(Action<T> action) where T : Form
+        {
+            When(() => Application.OpenForms.OfType<T>().Any(f => f.Visible), () => action(Application.OpenForms.OfType<T>().First(f => f.Visible)));
+        }
+
+        /// <summary>
+        /// Answers every message box with the button chosen, until disposed.
+        /// </summary>
+        public static IDisposable AnswerMessages(Func<Button> button)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                if (Application.OpenForms.OfType<Form_MessageBox>().Any(f => f.Visible))
+                {
+                    button().PerformClick();
+                }
+            };
+            timer.Start();
+            return timer;
         }
 
         /// <summary>

@@ -1,0 +1,130 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DaliGateway;
+using Xunit;
+
+namespace DaliSystem.Tests
+{
+    /// <summary>
+    /// Random and physical addressing and the full load, from the main window, against the
+    /// gateway stand-in.
+    /// </summary>
+    public class AddressingTests
+    {
+        private static void Range(string text)
+        {
+            TestHelper.WhenShown<Form_Address3>(form =>
+            {
+                TestHelper.Get<TextBox>(form, "textBox1").Text = text;
+                TestHelper.Get<Button>(form, "buttonX_OK").PerformClick();
+            });
+        }
+
+        private static string[] Column(DataGridView grid, int column)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value.ToString()).ToArray();
+        }
+
+        [Fact]
+        public void RandomAddressingOfAllGear()
+        {
+            Bus bus = Bus.CreateDefault(new Random(5));
+            using (Form_Main main = TestHelper.NewMain())
+            using (TestHelper.Connect(main, bus))
+            {
+                Range("10-20");
+                TestHelper.Click(main, "randomAllToolStripMenuItem");
+                // Found in the order of their random addresses, from the lowest address of the range.
+                Gear[] found = bus.Gears.OrderBy(g => g.Random).ToArray();
+                Assert.Equal(Enumerable.Range(10, 5), found.Select(g => g.Short));
+                Assert.Equal(new[] { "10", "11", "12", "13", "14" }, Column(main.dgvX_Connected, 0));
+                Assert.Equal(found.Select(g => g.Random.ToString("X6")), Column(main.dgvX_Connected, 7));
+                Assert.All(bus.Gears, g => Assert.Equal(0, g.Groups));
+                Assert.Equal(found.Select(g => g.Type == 8 ? "Colour control" : "LED module"), Column(main.dgvX_Connected, 3));
+            }
+        }
+
+        [Fact]
+        public void RandomAddressingOfNewGearAsksForTheAddress()
+        {
+            Bus bus = Bus.CreateDefault(new Random(6));
+            Gear fresh = bus.Gears.Single(g => g.Short == 255);
+            using (Form_Main main = TestHelper.NewMain())
+            using (TestHelper.Connect(main, bus))
+            {
+                TestHelper.Click(main, "askAddressToolStripMenuItem");
+                Range("0-63");
+                TestHelper.WhenShown<Form_Address2>(form =>
+                {
+                    ComboBox box = TestHelper.Get<ComboBox>(form, "comboBoxEx_address");
+                    Assert.Equal("3", box.SelectedItem);
+                    Assert.DoesNotContain("5", box.Items.Cast<string>());
+                    box.SelectedItem = "9";
+                    TestHelper.Get<Button>(form, "buttonX_OK").PerformClick();
+                });
+                TestHelper.Click(main, "randomNewToolStripMenuItem");
+                Assert.Equal(9, fresh.Short);
+                Assert.Equal(new[] { 0, 1, 2, 5 }, bus.Gears.Where(g => g != fresh).Select(g => g.Short));
+                Assert.Equal(new[] { "0", "1", "2", "5", "9" }, Column(main.dgvX_Connected, 0));
+                Assert.Equal("Colour control", main.dgvX_Connected.Rows[2].Cells[3].Value);
+                Assert.Equal(fresh.Random.ToString("X6"), main.dgvX_Connected.Rows[4].Cells[7].Value);
+            }
+        }
+
+        [Fact]
+        public void PhysicalAddressingGivesPressedControllersTheNextAddress()
+        {
+            Bus bus = Bus.CreateDefault(new Random(7));
+            using (Form_Main main = TestHelper.NewMain())
+            using (TestHelper.Connect(main, bus))
+            using (TestHelper.AnswerMessages(() => Form_MessageBox.btnOK))
+            {
+                TestHelper.Click(main, "readMCToolStripMenuItem");
+                TestHelper.WhenShown<Form_Physical>(form =>
+                {
+                    ListBox log = TestHelper.Get<ListBox>(form, "listBox1");
+                    TestHelper.When(() => log.Items.Contains("Send:FF,00,05"), () => bus.Press(3));
+                    TestHelper.When(() => main.dgvX_MC.RowCount == 3, () => TestHelper.Get<Button>(form, "buttonX1").PerformClick());
+                });
+                TestHelper.Click(main, "physicalSequenceToolStripMenuItem");
+                Assert.Equal(3, bus.Devices.Single(d => d.Id == 3).Address);
+                Assert.Equal(new[] { "1", "2", "3" }, Column(main.dgvX_MC, 0));
+                Assert.Equal("Button[03]", main.dgvX_MC.Rows[2].Cells[1].Value);
+                Assert.True(Parameter.daliParameter.daliMC[3].ADDRESS_ASSIGNED);
+            }
+        }
+
+        [Fact]
+        public void FullLoadAddressesAndReadsTheWholeBus()
+        {
+            Bus bus = Bus.CreateDefault(new Random(8));
+            using (Form_Main main = TestHelper.NewMain())
+            using (TestHelper.Connect(main, bus))
+            using (TestHelper.AnswerMessages(() => Form_MessageBox.btnYes))
+            {
+                Range("0-63");
+                TestHelper.Click(main, "loadToolStripMenuItem");
+                Assert.Equal(3, bus.Gears.Single(g => g.Name == "" && g.SystemFailure == 254).Short);
+                Assert.Equal(new[] { "0", "1", "2", "3", "5" }, Column(main.dgvX_Connected, 0));
+                Assert.Equal(new[] { "1", "2" }, Column(main.dgvX_MC, 0));
+                Assert.Equal("Rotate[02]", main.dgvX_MC.Rows[1].Cells[1].Value);
+                Assert.Equal(new[] { "113", "114" }, Column(main.dgvX_Sensor, 0));
+                Assert.True(Parameter.daliParameter.daliLCD86[1].addressAssigned);
+                Assert.Equal(bradavan_PanelButton86_DataType.PANEL_TYPE.BUTTON4, Parameter.daliParameter.daliButton86[1].PanelType);
+                // The disabled sensor stays disabled.
+                Assert.Equal(new byte[] { 3, 0 }, bus.Devices.Where(d => d.IsSensor).Select(d => d.Registers[0x88]));
+            }
+        }
+
+        [Fact]
+        public void FullLoadClosesAtOnceWithoutALink()
+        {
+            using (Form_Main main = TestHelper.NewMain())
+            {
+                TestHelper.Click(main, "loadToolStripMenuItem");
+                Assert.Equal(0, main.dgvX_Connected.RowCount);
+            }
+        }
+    }
+}
