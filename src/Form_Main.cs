@@ -71,6 +71,9 @@ namespace DaliSystem
         {
             bool chinese = Parameter.language.Equals("Chinese");
             fileToolStripMenuItem.Text = chinese ? "文件" : "File";
+            openProjectToolStripMenuItem.Text = chinese ? "打开项目" : "Open project...";
+            saveProjectToolStripMenuItem.Text = chinese ? "保存项目" : "Save project...";
+            exportToolStripMenuItem.Text = chinese ? "导出表格" : "Export tables...";
             exitToolStripMenuItem.Text = chinese ? "退出" : "Exit";
             commissionToolStripMenuItem.Text = chinese ? "调试" : "Commission";
             addGearToolStripMenuItem.Text = chinese ? "离线添加设备" : "Add gear offline";
@@ -177,6 +180,83 @@ namespace DaliSystem
             ToDali.Disconnect();
             Parameter.ConnectType = "Virtual";
             label_State.Text = "Virtual";
+        }
+
+        /// <summary>
+        /// Saves what the program holds as a project in the folder; Parameter.Path remembers it.
+        /// </summary>
+        public void SaveProject(string folder)
+        {
+            DaliProjectFile.Save(Parameter.daliParameter, folder);
+            Parameter.Path = folder;
+        }
+
+        /// <summary>
+        /// Opens the project in the folder as the project file that the export forms write to
+        /// the devices. A folder without a project gives a message and changes nothing.
+        /// </summary>
+        public bool OpenProject(string folder)
+        {
+            try
+            {
+                Parameter.daliParameter_File = DaliProjectFile.Load(folder);
+                Parameter.Path = folder;
+                return true;
+            }
+            catch (Exception ex) when (ex is System.IO.IOException || ex is System.Runtime.Serialization.SerializationException || ex is IndexOutOfRangeException)
+            {
+                ShowMessage("这不是一个项目：" + folder, "This is not a project: " + folder);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Writes the five tables to one tab-separated file, the sensors with their details.
+        /// </summary>
+        public void ExportTables(string path)
+        {
+            string result = Output.ExportToExcel(path, Output.GetDgvToTable(dgvX_Connected), Output.GetDgvToTable(dgvX_Group), Output.GetDgvToTable(dgvX_Scene), Output.GetDgvToTable(dgvX_MC), Output.GetDgvToTable1(dgvX_Sensor));
+            if (result != "")
+            {
+                ShowMessage(result, "Close the file if it is open in another program, then export again.");
+            }
+        }
+
+        private void openProjectToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                dialog.Filter = "Project|Project.json";
+                dialog.InitialDirectory = Parameter.Path;
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    OpenProject(System.IO.Path.GetDirectoryName(dialog.FileName));
+                }
+            }
+        }
+
+        private void saveProjectToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (FolderBrowserDialog dialog = new FolderBrowserDialog())
+            {
+                dialog.SelectedPath = Parameter.Path;
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    SaveProject(dialog.SelectedPath);
+                }
+            }
+        }
+
+        private void exportToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (SaveFileDialog dialog = new SaveFileDialog())
+            {
+                dialog.Filter = "Excel|*.xls";
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    ExportTables(dialog.FileName);
+                }
+            }
         }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
