@@ -37,6 +37,14 @@ namespace DaliSystem
             this.readMCToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.readSensorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.searchToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.writeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.writeGearToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.writeMCToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.writeSensorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.writePsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.writeLcd86ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.writeButton86ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.writeLcdButton86ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.settingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.functionTestToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.durationTestToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -83,6 +91,7 @@ namespace DaliSystem
             this.fileToolStripMenuItem,
             this.commissionToolStripMenuItem,
             this.readToolStripMenuItem,
+            this.writeToolStripMenuItem,
             this.settingToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
@@ -232,6 +241,61 @@ namespace DaliSystem
             this.searchToolStripMenuItem.Name = "searchToolStripMenuItem";
             this.searchToolStripMenuItem.Text = "Search a panel";
             this.searchToolStripMenuItem.Click += new System.EventHandler(this.searchToolStripMenuItem_Click);
+            // 
+            // writeToolStripMenuItem
+            // 
+            this.writeToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.writeGearToolStripMenuItem,
+            this.writeMCToolStripMenuItem,
+            this.writeSensorToolStripMenuItem,
+            this.writePsToolStripMenuItem,
+            this.writeLcd86ToolStripMenuItem,
+            this.writeButton86ToolStripMenuItem,
+            this.writeLcdButton86ToolStripMenuItem});
+            this.writeToolStripMenuItem.Name = "writeToolStripMenuItem";
+            this.writeToolStripMenuItem.Text = "Write";
+            // 
+            // writeGearToolStripMenuItem
+            // 
+            this.writeGearToolStripMenuItem.Name = "writeGearToolStripMenuItem";
+            this.writeGearToolStripMenuItem.Text = "Gear settings";
+            this.writeGearToolStripMenuItem.Click += new System.EventHandler(this.writeGearToolStripMenuItem_Click);
+            // 
+            // writeMCToolStripMenuItem
+            // 
+            this.writeMCToolStripMenuItem.Name = "writeMCToolStripMenuItem";
+            this.writeMCToolStripMenuItem.Text = "Multi-controller settings";
+            this.writeMCToolStripMenuItem.Click += new System.EventHandler(this.writeMCToolStripMenuItem_Click);
+            // 
+            // writeSensorToolStripMenuItem
+            // 
+            this.writeSensorToolStripMenuItem.Name = "writeSensorToolStripMenuItem";
+            this.writeSensorToolStripMenuItem.Text = "Sensor settings";
+            this.writeSensorToolStripMenuItem.Click += new System.EventHandler(this.writeSensorToolStripMenuItem_Click);
+            // 
+            // writePsToolStripMenuItem
+            // 
+            this.writePsToolStripMenuItem.Name = "writePsToolStripMenuItem";
+            this.writePsToolStripMenuItem.Text = "Push-button unit settings";
+            this.writePsToolStripMenuItem.Click += new System.EventHandler(this.writePsToolStripMenuItem_Click);
+            // 
+            // writeLcd86ToolStripMenuItem
+            // 
+            this.writeLcd86ToolStripMenuItem.Name = "writeLcd86ToolStripMenuItem";
+            this.writeLcd86ToolStripMenuItem.Text = "LCD86 panel settings";
+            this.writeLcd86ToolStripMenuItem.Click += new System.EventHandler(this.writeLcd86ToolStripMenuItem_Click);
+            // 
+            // writeButton86ToolStripMenuItem
+            // 
+            this.writeButton86ToolStripMenuItem.Name = "writeButton86ToolStripMenuItem";
+            this.writeButton86ToolStripMenuItem.Text = "86-button panel settings";
+            this.writeButton86ToolStripMenuItem.Click += new System.EventHandler(this.writeButton86ToolStripMenuItem_Click);
+            // 
+            // writeLcdButton86ToolStripMenuItem
+            // 
+            this.writeLcdButton86ToolStripMenuItem.Name = "writeLcdButton86ToolStripMenuItem";
+            this.writeLcdButton86ToolStripMenuItem.Text = "Combined panel settings";
+            this.writeLcdButton86ToolStripMenuItem.Click += new System.EventHandler(this.writeLcdButton86ToolStripMenuItem_Click);
             // 
             // settingToolStripMenuItem
             // 
@@ -483,6 +547,14 @@ namespace DaliSystem
         private System.Windows.Forms.ToolStripMenuItem readMCToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem readSensorToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem searchToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem writeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem writeGearToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem writeMCToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem writeSensorToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem writePsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem writeLcd86ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem writeButton86ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem writeLcdButton86ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem settingToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem functionTestToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem durationTestToolStripMenuItem;

@@ -91,6 +91,14 @@ namespace DaliSystem
             readMCToolStripMenuItem.Text = chinese ? "读取多功能控制器" : "Multi-controllers";
             readSensorToolStripMenuItem.Text = chinese ? "读取传感器" : "Sensors";
             searchToolStripMenuItem.Text = chinese ? "搜索按键面板" : "Search a panel";
+            writeToolStripMenuItem.Text = chinese ? "写入" : "Write";
+            writeGearToolStripMenuItem.Text = chinese ? "写入设备参数" : "Gear settings";
+            writeMCToolStripMenuItem.Text = chinese ? "写入多功能控制器参数" : "Multi-controller settings";
+            writeSensorToolStripMenuItem.Text = chinese ? "写入传感器参数" : "Sensor settings";
+            writePsToolStripMenuItem.Text = chinese ? "写入按键单元参数" : "Push-button unit settings";
+            writeLcd86ToolStripMenuItem.Text = chinese ? "写入液晶屏参数" : "LCD86 panel settings";
+            writeButton86ToolStripMenuItem.Text = chinese ? "写入86按键参数" : "86-button panel settings";
+            writeLcdButton86ToolStripMenuItem.Text = chinese ? "写入86按键和液晶屏参数" : "Combined panel settings";
             settingToolStripMenuItem.Text = chinese ? "设置" : "Settings";
             functionTestToolStripMenuItem.Text = chinese ? "功能测试时间" : "Function test time";
             durationTestToolStripMenuItem.Text = chinese ? "持续时间测试时间" : "Duration test time";
@@ -417,6 +425,54 @@ namespace DaliSystem
                     dgvX_MC.CurrentCell = row.Cells[0];
                 }
             }
+        }
+
+        /// <summary>
+        /// Runs a form that writes the opened project's settings to the devices, then shows what
+        /// the program holds.
+        /// </summary>
+        private void Export(Form form)
+        {
+            using (form)
+            {
+                form.ShowDialog(this);
+            }
+            RefreshTables();
+        }
+
+        private void writeGearToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Export(new Form_Open1(this));
+        }
+
+        private void writeMCToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Export(new Form_Open2());
+        }
+
+        private void writeSensorToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Export(new Form_Open4 { mode = 1 });
+        }
+
+        private void writePsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Export(new Form_Open4 { mode = 2 });
+        }
+
+        private void writeLcd86ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Export(new Form_LCD86_Open(1));
+        }
+
+        private void writeButton86ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Export(new Form_LCD86_Open(2));
+        }
+
+        private void writeLcdButton86ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Export(new Form_LCD86_Open(3));
         }
 
         private void TestTime(byte testType)

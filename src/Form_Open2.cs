@@ -497,7 +497,7 @@ namespace DaliSystem
         /// Parameter.daliParameter. A field that is -1 in the file is set to -1 online and nothing
         /// is sent for it; DT_AB is the exception.
         /// </summary>
-        private void SaveMC(int address, int address_file)
+        internal void SaveMC(int address, int address_file)
         {
             // Marks all 13 parameter groups of an assigned online address as read, so the
             // in-memory copy written below counts as current.
@@ -1724,7 +1724,8 @@ namespace DaliSystem
                         Parameter.daliParameter.daliMC[address].DT_E = 7;
                         break;
                     case 8:
-                        Delay_Time_CD = 0x0A;
+                        // 16, as the readers decode it (Form_Read, Form_Search, Form_Load).
+                        Delay_Time_CD = 0x10;
                         Parameter.daliParameter.daliMC[address].DT_E = 8;
                         break;
                 }
@@ -1779,7 +1780,7 @@ namespace DaliSystem
         /// 0x99 = 3 are used, and A and C are both sent on 0x88 with 0x89 and 0x8A. When both A and
         /// C are -1, only the sound frame is sent.
         /// </summary>
-        private void SaveRotate(int address, int address_file)
+        internal void SaveRotate(int address, int address_file)
         {
             if (Parameter.daliParameter.daliMC[address].ADDRESS_ASSIGNED == true)
             {

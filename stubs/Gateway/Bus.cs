@@ -115,7 +115,7 @@ namespace DaliGateway
         /// <summary>
         /// Four addressed gear (one of type 8) and one without a short address; a button and a
         /// rotary multi-controller and one without an address; two sensors; an LCD86, an
-        /// 86-button panel and the PS.
+        /// 86-button panel, a combined panel and the PS.
         /// </summary>
         public static Bus CreateDefault(Random random)
         {
@@ -159,6 +159,9 @@ namespace DaliGateway
             button86.Memory[0, 8] = 3;      // the 4-button panel
             bus.Devices.Add(button86);
             bus.Devices.Add(new InputDevice(8, 0, 0x00, 1));
+            InputDevice lcdButton86 = new InputDevice(9, 208, 0x88, 1);
+            lcdButton86.Memory[0, 8] = 5;   // 4 buttons and a knob
+            bus.Devices.Add(lcdButton86);
             return bus;
         }
 
@@ -564,6 +567,13 @@ namespace DaliGateway
             if (device.IsSensor && command1 == 0x86)
             {
                 device.Registers[0x88] = command2;
+            }
+            else if ((device.Type == 0x81 || device.Type == 0x82) && command1 >= 0x84 && command1 <= 0x9E)
+            {
+                // A controller setting is read back at its write code + 4; the A-B time at
+                // 0x97, and the rotary's 0x99-0x9D at + 3.
+                int register = command1 == 0x96 ? 0x97 : device.Type == 0x82 && command1 >= 0x99 && command1 <= 0x9D ? command1 + 3 : command1 + 4;
+                device.Registers[register] = command2;
             }
             return 0;
         }
