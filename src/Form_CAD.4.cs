@@ -252,7 +252,7 @@ namespace DaliSystem
             bLOCK_BUTTON_STRUCT.add = "A" + address;
             bLOCK_BUTTON_STRUCT.index = address;
             // Device type 129 is drawn as a circle and every other type as a rectangle.
-            bLOCK_BUTTON_STRUCT.buttonType = ((Parameter.daliParameter.daliMC[address].DEVICE_TYPE == 129) ? Form_CAD.ButtonType.Circle : Form_CAD.ButtonType.Rectangle);
+            bLOCK_BUTTON_STRUCT.buttonType = ((Parameter.daliParameter.daliMC[address].DEVICE_TYPE == 129) ? Form_CAD.ButtonType.Circle : Form_CAD.ButtonType.Rect);
             bLOCK_BUTTON_STRUCT.CADLocation = new Point(0, 0);
             bLOCK_BUTTON_STRUCT.GroupLocation = new Point(0, 0);
             bLOCK_BUTTON_STRUCT.state = Form_CAD.ButtonState.NONE;

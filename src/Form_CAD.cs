@@ -375,7 +375,7 @@ namespace DaliSystem
                         BLOCK_LAMP_STRUCT ball = this.BlockLamp[c1];
                         this.BlockLamp.RemoveAt(c1);
                         // Any state code other than normal, professor or error is shown as lost.
-                        ball.state = lampState[a, 1] == (int)(Form_CAD.LAMPSTATE.normal) ? LAMPSTATE.normal : lampState[a, 1] == (int)Form_CAD.LAMPSTATE.professor ? Form_CAD.LAMPSTATE.professor : lampState[a, 1] == (int)Form_CAD.LAMPSTATE.error ? Form_CAD.LAMPSTATE.error : LAMPSTATE.lost;
+                        ball.state = lampState[a, 1] == (int)(Form_CAD.LAMPSTATE.on) ? LAMPSTATE.on : lampState[a, 1] == (int)Form_CAD.LAMPSTATE.off ? Form_CAD.LAMPSTATE.off : lampState[a, 1] == (int)Form_CAD.LAMPSTATE.error ? Form_CAD.LAMPSTATE.error : LAMPSTATE.lost;
                         // The cast keeps only the low 8 bits, e.g. 300 becomes 44.
                         ball.level = (byte)lampState[a, 2];
                         ball.colourTemperature = lampState[a, 3];
@@ -391,7 +391,7 @@ namespace DaliSystem
                     if (!string.IsNullOrWhiteSpace(StrData) && lampState[a, 0] == int.Parse(StrData)) {
                         BLOCK_LINE_LAMP_STRUCT ball = this.BlockLineLamp[c1];
                         this.BlockLineLamp.RemoveAt(c1);
-                        ball.state = lampState[a, 1] == (int)(Form_CAD.LAMPSTATE.normal) ? LAMPSTATE.normal : lampState[a, 1] == (int)Form_CAD.LAMPSTATE.professor ? Form_CAD.LAMPSTATE.professor : lampState[a, 1] == (int)Form_CAD.LAMPSTATE.error ? Form_CAD.LAMPSTATE.error : LAMPSTATE.lost;
+                        ball.state = lampState[a, 1] == (int)(Form_CAD.LAMPSTATE.on) ? LAMPSTATE.on : lampState[a, 1] == (int)Form_CAD.LAMPSTATE.off ? Form_CAD.LAMPSTATE.off : lampState[a, 1] == (int)Form_CAD.LAMPSTATE.error ? Form_CAD.LAMPSTATE.error : LAMPSTATE.lost;
                         ball.level = (byte)lampState[a, 2];
                         ball.colourTemperature = lampState[a, 3];
                         this.BlockLineLamp.Insert(c1, ball);

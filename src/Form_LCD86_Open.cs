@@ -813,7 +813,7 @@ namespace DaliSystem
             if (frmoSysParameter.curtainPage)
                 data |= 0x08;
             if (frmoSysParameter.airConditioningPage)
-                data |= 0x0f;
+                data |= 0x10;
             //功能列表显示设置
             WriteToDali(addr, 2, 2, false, out response, out responseStatus);
             WriteToDali(addr, 3, 0, false, out response, out responseStatus);
@@ -950,7 +950,7 @@ namespace DaliSystem
                 WriteToDali(addr, 4, data, false, out response, out responseStatus);
                 toSysParameter.tirgger.distandceMin = frmoSysParameter.tirgger.distandceMin;
                 //联动亮度 百位数
-                data = (byte)(frmoSysParameter.tirgger.illMin % 1000 / 100);
+                data = (byte)(frmoSysParameter.tirgger.illMin / 100);
                 WriteToDali(addr, 2, 6, false, out response, out responseStatus);
                 WriteToDali(addr, 3, 1, false, out response, out responseStatus);
                 WriteToDali(addr, 4, data, false, out response, out responseStatus);
@@ -1003,7 +1003,7 @@ namespace DaliSystem
             DateTime now = DateTime.Now;
             if (frmoSysParameter.time.setTime)    //设置时间
             {   //年
-                data = (byte)(now.Year % 1000 / 100);
+                data = (byte)(now.Year / 100);
                 WriteToDali(addr, 2, 5, false, out response, out responseStatus);
                 WriteToDali(addr, 3, 0, false, out response, out responseStatus);
                 WriteToDali(addr, 4, data, false, out response, out responseStatus);

@@ -45,6 +45,8 @@ namespace DaliSystem
             this.writeLcd86ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.writeButton86ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.writeLcdButton86ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.viewToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.floorPlanToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.settingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.functionTestToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.durationTestToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -92,6 +94,7 @@ namespace DaliSystem
             this.commissionToolStripMenuItem,
             this.readToolStripMenuItem,
             this.writeToolStripMenuItem,
+            this.viewToolStripMenuItem,
             this.settingToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
@@ -296,6 +299,19 @@ namespace DaliSystem
             this.writeLcdButton86ToolStripMenuItem.Name = "writeLcdButton86ToolStripMenuItem";
             this.writeLcdButton86ToolStripMenuItem.Text = "Combined panel settings";
             this.writeLcdButton86ToolStripMenuItem.Click += new System.EventHandler(this.writeLcdButton86ToolStripMenuItem_Click);
+            // 
+            // viewToolStripMenuItem
+            // 
+            this.viewToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.floorPlanToolStripMenuItem});
+            this.viewToolStripMenuItem.Name = "viewToolStripMenuItem";
+            this.viewToolStripMenuItem.Text = "View";
+            // 
+            // floorPlanToolStripMenuItem
+            // 
+            this.floorPlanToolStripMenuItem.Name = "floorPlanToolStripMenuItem";
+            this.floorPlanToolStripMenuItem.Text = "Floor plan";
+            this.floorPlanToolStripMenuItem.Click += new System.EventHandler(this.floorPlanToolStripMenuItem_Click);
             // 
             // settingToolStripMenuItem
             // 
@@ -555,6 +571,8 @@ namespace DaliSystem
         private System.Windows.Forms.ToolStripMenuItem writeLcd86ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem writeButton86ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem writeLcdButton86ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem viewToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem floorPlanToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem settingToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem functionTestToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem durationTestToolStripMenuItem;

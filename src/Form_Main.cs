@@ -20,6 +20,7 @@ namespace DaliSystem
         // duration test (weeks), as Form_TestTimeConfigure returns them.
         private int[] testInterval = { 7, 7 };
         private int[] testTime = { 12, 12 };
+        private Form_CAD floorPlan;
 
         public Form_Main()
         {
@@ -99,6 +100,8 @@ namespace DaliSystem
             writeLcd86ToolStripMenuItem.Text = chinese ? "写入液晶屏参数" : "LCD86 panel settings";
             writeButton86ToolStripMenuItem.Text = chinese ? "写入86按键参数" : "86-button panel settings";
             writeLcdButton86ToolStripMenuItem.Text = chinese ? "写入86按键和液晶屏参数" : "Combined panel settings";
+            viewToolStripMenuItem.Text = chinese ? "视图" : "View";
+            floorPlanToolStripMenuItem.Text = chinese ? "平面图" : "Floor plan";
             settingToolStripMenuItem.Text = chinese ? "设置" : "Settings";
             functionTestToolStripMenuItem.Text = chinese ? "功能测试时间" : "Function test time";
             durationTestToolStripMenuItem.Text = chinese ? "持续时间测试时间" : "Duration test time";
@@ -115,6 +118,10 @@ namespace DaliSystem
             button_Disconnect.Text = chinese ? "断开" : "Disconnect";
             chineseToolStripMenuItem.Checked = chinese;
             englishToolStripMenuItem.Checked = !chinese;
+            if (floorPlan != null && !floorPlan.IsDisposed)
+            {
+                floorPlan.SetLanguage();
+            }
         }
 
         /// <summary>
@@ -135,6 +142,49 @@ namespace DaliSystem
                 reader.Build_MC();
                 reader.Build_Sensor();
             }
+            if (floorPlan != null && !floorPlan.IsDisposed)
+            {
+                floorPlan.ResetLampState(LampStates());
+            }
+        }
+
+        /// <summary>
+        /// A row {address, state, level, colour temperature} per short address for the floor
+        /// plan; the states are the plan's: 0 off, 1 on, 2 not found.
+        /// </summary>
+        private static int[,] LampStates()
+        {
+            int[,] states = new int[64, 4];
+            for (int a = 0; a < 64; a++)
+            {
+                DaliParameter.daliECG_t gear = Parameter.daliParameter.daliECG[a];
+                states[a, 0] = a;
+                states[a, 1] = !gear.ADDRESS_ASSIGNED ? 2 : gear.ACTUAL_LEVEL > 0 ? 1 : 0;
+                states[a, 2] = gear.ACTUAL_LEVEL;
+                states[a, 3] = gear.ACTUAL_COLOR_TC > 0 ? gear.ACTUAL_COLOR_TC : -1;
+            }
+            return states;
+        }
+
+        /// <summary>
+        /// Opens the floor plan with the controllers' buttons and the gear's states.
+        /// </summary>
+        private void floorPlanToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (floorPlan == null || floorPlan.IsDisposed)
+            {
+                floorPlan = new Form_CAD();
+                for (int i = 1; i <= 112; i++)
+                {
+                    if (Parameter.daliParameter.daliMC[i].ADDRESS_ASSIGNED)
+                    {
+                        floorPlan.AddButton(i);
+                    }
+                }
+                floorPlan.Show(this);
+            }
+            floorPlan.ResetLampState(LampStates());
+            floorPlan.Activate();
         }
 
         /// <summary>

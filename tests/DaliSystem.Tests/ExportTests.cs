@@ -80,5 +80,143 @@ namespace DaliSystem.Tests
                 Assert.StartsWith("The number(1) of the importing address", message);
             }
         }
+
+        [Fact]
+        public void WritesControllerSettingsInBatch()
+        {
+            using (Form_Main main = TestHelper.NewMain())
+            using (TestHelper.Connect(main, Bus.CreateDefault(new Random(10))))
+            {
+                TestHelper.Click(main, "readMCToolStripMenuItem");
+                OpenProject(main, file =>
+                {
+                    file.daliMC[1].TARGET1 = 2;
+                    file.daliMC[1].TARGET2 = 6;
+                    file.daliMC[1].COM_A = 4;
+                    file.daliMC[1].COM_E = 3;
+                    file.daliMC[1].DT_E = 8;
+                });
+                TestHelper.WhenShown<Form_Open2>(form =>
+                {
+                    TestHelper.Get<RadioButton>(form, "radioButton3").Checked = true;
+                    TestHelper.Get<Button>(form, "buttonX1").PerformClick();
+                    TestHelper.Get<Button>(form, "buttonX5").PerformClick();
+                });
+                TestHelper.Click(main, "writeMCToolStripMenuItem");
+                Parameter.daliParameter = new DaliParameter();
+                TestHelper.Click(main, "readMCToolStripMenuItem");
+                Assert.Equal(new[] { "Address 6", "Go to Scene 0" }, new[] { 2, 5 }.Select(c => main.dgvX_MC.Rows[0].Cells[c].Value.ToString()));
+                Assert.Equal(new[] { 3, 8 }, new[] { Parameter.daliParameter.daliMC[1].COM_E, Parameter.daliParameter.daliMC[1].DT_E });
+            }
+        }
+
+        [Fact]
+        public void WritesAControllerPhysically()
+        {
+            Bus bus = Bus.CreateDefault(new Random(11));
+            using (Form_Main main = TestHelper.NewMain())
+            using (TestHelper.Connect(main, bus))
+            {
+                TestHelper.Click(main, "readMCToolStripMenuItem");
+                OpenProject(main, file =>
+                {
+                    file.daliMC[5] = file.daliMC[1];
+                    file.daliMC[5].COM_A = 5;
+                });
+                TestHelper.WhenShown<Form_Open2>(form =>
+                {
+                    TestHelper.Get<RadioButton>(form, "radioButton1").Checked = true;
+                    TestHelper.Get<ComboBox>(form, "comboBoxEx2").SelectedIndex = 2;
+                    TestHelper.WhenShown<Form_Open3>(dialog => TestHelper.When(() => TestHelper.Get<ListBox>(dialog, "listBox1").Items.Count > 4, () => bus.Press(3)));
+                    TestHelper.Get<Button>(form, "buttonX1").PerformClick();
+                    TestHelper.Get<Button>(form, "buttonX5").PerformClick();
+                });
+                TestHelper.Click(main, "writeMCToolStripMenuItem");
+                Assert.Equal(5, bus.Devices.Single(d => d.Id == 3).Address);
+                Assert.Equal(new[] { "1", "2", "5" }, main.dgvX_MC.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()));
+                TestHelper.Click(main, "readMCToolStripMenuItem");
+                Assert.Equal("Go to Scene 1", main.dgvX_MC.Rows[2].Cells[5].Value);
+            }
+        }
+
+        [Fact]
+        public void WritesSensorAndPushButtonUnitSettings()
+        {
+            Bus bus = Bus.CreateDefault(new Random(12));
+            using (Form_Main main = TestHelper.NewMain())
+            using (TestHelper.Connect(main, bus))
+            {
+                TestHelper.Click(main, "readSensorToolStripMenuItem");
+                OpenProject(main, file =>
+                {
+                    file.daliSensor[49].ENABLE1 = 0x05;
+                    file.daliSensor[49].MASK1 = 0x00;
+                    file.daliPs[2].ASSIGNED = true;
+                    file.daliPs[2].Mode = 1;
+                    file.daliPs[2].DA1_Address1 = 2;
+                    file.daliPs[2].DA1_Address2 = 6;
+                });
+                TestHelper.Click(main, "writeSensorToolStripMenuItem");
+                TestHelper.Click(main, "writePsToolStripMenuItem");
+                Parameter.daliParameter = new DaliParameter();
+                TestHelper.Click(main, "readSensorToolStripMenuItem");
+                Assert.Equal(new[] { "Enable", "Disable", "Enable" }, new[] { 1, 2, 3 }.Select(c => main.dgvX_Sensor.Rows[0].Cells[c].Value.ToString()));
+                Assert.Equal(13, bus.Devices.Single(d => d.Address == 0).Memory[2, 2]);
+            }
+        }
+
+        private static void WritePanel(Form_Main main, string item)
+        {
+            TestHelper.WhenShown<Form_LCD86_Open>(form =>
+            {
+                TestHelper.Get<Button>(form, "btn_Start").PerformClick();
+                TestHelper.Get<Button>(form, "btn_Quit").PerformClick();
+            });
+            TestHelper.Click(main, item);
+        }
+
+        [Fact]
+        public void WritesLcd86ButtonAndCombinedPanels()
+        {
+            using (Form_Main main = TestHelper.NewMain())
+            using (TestHelper.Connect(main, Bus.CreateDefault(new Random(13))))
+            using (TestHelper.AnswerMessages(() => Form_MessageBox.btnYes))
+            {
+                TestHelper.WhenShown<Form_Address3>(form => TestHelper.Get<Button>(form, "buttonX_OK").PerformClick());
+                TestHelper.Click(main, "loadToolStripMenuItem");
+                OpenProject(main, file =>
+                {
+                    file.daliLCD86[1].sceneItems[6].state = bradavan_LCD86_DataType.STATE.Enable;
+                    file.daliLCD86[1].sceneItems[6].name = bradavan_LCD86_DataType.SCENE_ITEM_NAME.YueDu;
+                    file.daliLCD86[1].systemParameter.airConditioningPage = true;
+                    file.daliLCD86[1].systemParameter.tirgger.enable = true;
+                    file.daliLCD86[1].systemParameter.tirgger.illMin = 1500;
+                    bradavan_PanelButton86_DataType.BUTTON_ITEM86 key = file.daliButton86[1].Buttons[0];
+                    key.TargetTypeAB = bradavan_LCD86_DataType.TARGET_TYPE.ALL;
+                    key.CmdEnableA = true;
+                    key.CmdA = bradavan_PanelButton86_DataType.BUTTON86_CMD.GoToScene3;
+                    key.CmdB = bradavan_PanelButton86_DataType.BUTTON86_CMD.Off;
+                    file.daliButton86[1].Buttons[0] = key;
+                    file.daliLcdButton86[1].deviceItems[2].name = bradavan_LCD86_DataType.DEVICE_ITEM_NAME.KeTing;
+                });
+                WritePanel(main, "writeLcd86ToolStripMenuItem");
+                WritePanel(main, "writeButton86ToolStripMenuItem");
+                WritePanel(main, "writeLcdButton86ToolStripMenuItem");
+                DaliParameter project = Parameter.daliParameter_File;
+                Parameter.daliParameter = new DaliParameter();
+                TestHelper.WhenShown<Form_Address3>(form => TestHelper.Get<Button>(form, "buttonX_OK").PerformClick());
+                TestHelper.Click(main, "loadToolStripMenuItem");
+                DaliParameter read = Parameter.daliParameter;
+                Assert.Equal(bradavan_LCD86_DataType.STATE.Enable, read.daliLCD86[1].sceneItems[6].state);
+                Assert.Equal(bradavan_LCD86_DataType.SCENE_ITEM_NAME.YueDu, read.daliLCD86[1].sceneItems[6].name);
+                Assert.True(read.daliLCD86[1].systemParameter.airConditioningPage);
+                Assert.False(read.daliLCD86[1].systemParameter.musicPage);
+                Assert.Equal(1500, read.daliLCD86[1].systemParameter.tirgger.illMin);
+                Assert.Equal(bradavan_PanelButton86_DataType.BUTTON86_CMD.GoToScene3, read.daliButton86[1].Buttons[0].CmdA);
+                Assert.True(read.daliButton86[1].Buttons[0].CmdEnableA);
+                Assert.Equal(bradavan_LCD86_DataType.DEVICE_ITEM_NAME.KeTing, read.daliLcdButton86[1].deviceItems[2].name);
+                Assert.Equal(project.daliLcdButton86[1].PanelType, read.daliLcdButton86[1].PanelType);
+            }
+        }
     }
 }
