@@ -316,7 +316,7 @@ namespace DaliSystem
                         WriteToDali(address, 0, 141, true, out Response, out ResponseStatus); 
                         if (ResponseStatus == 2) { getDeviceCommand(address, Response, target, 1); }
                     }
-                    WriteToDali(address, 0, 152, true, out Response, out ResponseStatus); //读取 按键按下最大时间
+                    WriteToDali(address, 0, 151, true, out Response, out ResponseStatus); //读取 按键按下最大时间
                     // When the time read fails, 255 is passed so that DT_AB becomes -1 rather than
                     // keeping an older value.
                     if (ResponseStatus == 2) { getDeviceTime(Response, address, 1); }
@@ -913,32 +913,33 @@ namespace DaliSystem
             switch (i)
             {
                 case 1:
-                    // Replies 5, 15, 30, 60, 90, 120, 180 and 240 map to 0 to 7. Anything else,
-                    // including the 255 passed after a failed read, gives -1.
+                    // Replies 1, 3, 6, 12, 18, 24, 36 and 48 (units of 5 s, register 151 as Form_Read
+                    // reads it) map to 0 to 7. Anything else, including the 255 passed after a
+                    // failed read, gives -1.
                     switch (DaliResponse)
                     {
-                        case 5:
+                        case 1:
                             Parameter.daliParameter.daliMC[address].DT_AB = 0; // 单击事件
                             break;
-                        case 15:
+                        case 3:
                             Parameter.daliParameter.daliMC[address].DT_AB = 1;
                             break;
-                        case 30:
+                        case 6:
                             Parameter.daliParameter.daliMC[address].DT_AB = 2;
                             break;
-                        case 60:
+                        case 12:
                             Parameter.daliParameter.daliMC[address].DT_AB = 3;
                             break;
-                        case 90:
+                        case 18:
                             Parameter.daliParameter.daliMC[address].DT_AB = 4;
                             break;
-                        case 120:
+                        case 24:
                             Parameter.daliParameter.daliMC[address].DT_AB = 5;
                             break;
-                        case 180:
+                        case 36:
                             Parameter.daliParameter.daliMC[address].DT_AB = 6;
                             break;
-                        case 240:
+                        case 48:
                             Parameter.daliParameter.daliMC[address].DT_AB = 7;
                             break;
                         default: Parameter.daliParameter.daliMC[address].DT_AB = -1;

@@ -108,10 +108,13 @@ namespace DaliSystem.Tests
             using (TestHelper.Connect(main, bus))
             {
                 TestHelper.Click(main, "readMCToolStripMenuItem");
-                TestHelper.WhenShown<Form_Search>(form => bus.Press(2));
+                Assert.Equal("15s", main.dgvX_MC.Rows[0].Cells[7].Value);
+                Parameter.daliParameter.daliMC[1].DT_AB = -1;
+                TestHelper.WhenShown<Form_Search>(form => TestHelper.When(() => TestHelper.Get<ListBox>(form, "listBox1").Items.Count > 6, () => bus.Press(1)));
                 TestHelper.Click(main, "searchToolStripMenuItem");
-                Assert.Equal(0x82, Parameter.daliParameter.daliMC[2].DEVICE_TYPE);
-                Assert.Equal(1, main.dgvX_MC.CurrentCell.RowIndex);
+                Assert.Equal(0, main.dgvX_MC.CurrentCell.RowIndex);
+                // The search reads the panel again, its A-B delay as the reads do.
+                Assert.Equal("15s", main.dgvX_MC.Rows[0].Cells[7].Value);
             }
         }
     }
