@@ -61,9 +61,7 @@ namespace DaliSystem
 				labelX1.Text = "Time:";
 				labelX2.Text = "Start Date：";
 				buttonX_OK.Text = "OK";
-			buttonX_OK.Click += new System.EventHandler(buttonX_OK_Click);
 				buttonX_Cancle.Text = "Cancle";
-			buttonX_Cancle.Click += new System.EventHandler(buttonX_Cancle_Click);
 			}
 			int num;
 			// Any other test type, including the 0 left by the parameterless constructor, gets the
@@ -126,6 +124,7 @@ namespace DaliSystem
 			// the calendar's today.
 			DateTime dateTime2 = dateTime.AddMinutes((double)(time * 15));
 			monthCalendar1.TodayDate = dateTime2;
+			monthCalendar1.SelectionStart = dateTime2;
 			// Index is hour*4 + minute/15, matching the 96 items built above; 12:40 gives 48+2 =
 			// 50, "12:30".
 			comboBoxEx_time.SelectedIndex = dateTime2.Hour * 4 + dateTime2.Minute / 15;
@@ -243,6 +242,10 @@ namespace DaliSystem
 			base.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			base.TopMost = true;
 			base.Load += new System.EventHandler(Form_TestTimeConfigure_Load);
+			buttonX_OK.Click += new System.EventHandler(buttonX_OK_Click);
+			buttonX_Cancle.Click += new System.EventHandler(buttonX_Cancle_Click);
+			base.AcceptButton = buttonX_OK;
+			base.CancelButton = buttonX_Cancle;
 			ResumeLayout(false);
 		}
 	}

@@ -77,8 +77,10 @@ namespace DaliSystem.Tests
         [Fact]
         public void TestTimeDialogReturnsTheChosenValues()
         {
-            using (Form_Main main = TestHelper.NewMain())
+            using (Form_Main main = TestHelper.NewMain("Chinese"))
             {
+                // Three days and a half from now: the start date must come back with the time.
+                TestHelper.Get<int[]>(main, "testTime")[1] = 3 * 96 + 50;
                 TestHelper.WhenShown<Form_TestTimeConfigure>(form =>
                 {
                     TestHelper.Get<ComboBox>(form, "comboBoxEx_interval").SelectedIndex = 20;
@@ -87,7 +89,7 @@ namespace DaliSystem.Tests
                 TestHelper.Click(main, "durationTestToolStripMenuItem");
                 Assert.Equal(20, TestHelper.Get<int[]>(main, "testInterval")[1]);
                 int[] time = TestHelper.Get<int[]>(main, "testTime");
-                Assert.InRange(time[1], 11, 12);
+                Assert.InRange(time[1], 3 * 96 + 49, 3 * 96 + 50);
 
                 TestHelper.WhenShown<Form_TestTimeConfigure>(form =>
                 {
