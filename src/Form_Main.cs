@@ -142,21 +142,41 @@ namespace DaliSystem
                 reader.Build_MC();
                 reader.Build_Sensor();
             }
+            ShowStates();
+        }
+
+        /// <summary>
+        /// After a form: the link's state as the form left it, and the gear's states on the floor
+        /// plan.
+        /// </summary>
+        private void ShowStates()
+        {
             if (floorPlan != null && !floorPlan.IsDisposed)
             {
                 floorPlan.ResetLampState(LampStates());
+            }
+            if (!ToDali.clientTcp.Connected)
+            {
+                Parameter.ConnectType = "Virtual";
+                label_State.Text = "Virtual";
             }
         }
 
         /// <summary>
         /// A row {address, state, level, colour temperature} per short address for the floor
-        /// plan; the states are the plan's: 0 off, 1 on, 2 not found.
+        /// plan; the states are the plan's: 0 off, 1 on, 2 not found. While the link is open,
+        /// each found gear's actual level is read first (QUERY ACTUAL LEVEL).
         /// </summary>
         private static int[,] LampStates()
         {
             int[,] states = new int[64, 4];
             for (int a = 0; a < 64; a++)
             {
+                byte level, status;
+                if (Parameter.daliParameter.daliECG[a].ADDRESS_ASSIGNED && ToDali.Write((byte)(a * 2 + 1), 0xA0, true, out level, out status) && status == DALI_Handle.RESPONSE_YES)
+                {
+                    Parameter.daliParameter.daliECG[a].ACTUAL_LEVEL = level;
+                }
                 DaliParameter.daliECG_t gear = Parameter.daliParameter.daliECG[a];
                 states[a, 0] = a;
                 states[a, 1] = !gear.ADDRESS_ASSIGNED ? 2 : gear.ACTUAL_LEVEL > 0 ? 1 : 0;
@@ -381,6 +401,16 @@ namespace DaliSystem
                 }
                 form.ShowDialog(this);
             }
+            // The pressed controllers may have left their addresses: the table shows what a fresh
+            // read finds on the bus.
+            if (ToDali.clientTcp.Connected)
+            {
+                Read(3, sceneSwitch);
+            }
+            else
+            {
+                ShowStates();
+            }
             tabControl1.SelectedTab = tabPage_MC;
         }
 
@@ -417,6 +447,7 @@ namespace DaliSystem
                 }
                 form.ShowDialog(this);
             }
+            ShowStates();
         }
 
         private void readGearToolStripMenuItem_Click(object sender, EventArgs e)

@@ -72,6 +72,22 @@ namespace DaliSystem.Tests
             }
         }
 
+        /// <summary>
+        /// Physical addressing from the menu item: the device with this id is pressed, and End
+        /// once it has its row.
+        /// </summary>
+        private static void Press(Form_Main main, Bus bus, int id, string item)
+        {
+            int rows = main.dgvX_MC.RowCount;
+            TestHelper.WhenShown<Form_Physical>(form =>
+            {
+                ListBox log = TestHelper.Get<ListBox>(form, "listBox1");
+                TestHelper.When(() => log.Items.Contains("Send:FF,00,05"), () => bus.Press(id));
+                TestHelper.When(() => main.dgvX_MC.RowCount == rows + 1, () => TestHelper.Get<Button>(form, "buttonX1").PerformClick());
+            });
+            TestHelper.Click(main, item);
+        }
+
         [Fact]
         public void PhysicalAddressingGivesPressedControllersTheNextAddress()
         {
@@ -81,17 +97,18 @@ namespace DaliSystem.Tests
             using (TestHelper.AnswerMessages(() => Form_MessageBox.btnOK))
             {
                 TestHelper.Click(main, "readMCToolStripMenuItem");
-                TestHelper.WhenShown<Form_Physical>(form =>
-                {
-                    ListBox log = TestHelper.Get<ListBox>(form, "listBox1");
-                    TestHelper.When(() => log.Items.Contains("Send:FF,00,05"), () => bus.Press(3));
-                    TestHelper.When(() => main.dgvX_MC.RowCount == 3, () => TestHelper.Get<Button>(form, "buttonX1").PerformClick());
-                });
-                TestHelper.Click(main, "physicalSequenceToolStripMenuItem");
-                Assert.Equal(3, bus.Devices.Single(d => d.Id == 3).Address);
+                // In sequence the controller at 1 moves to 3, and leaves 1 to the new controller
+                // that recognising gives the lowest free address.
+                Press(main, bus, 1, "physicalSequenceToolStripMenuItem");
+                Assert.Equal(3, bus.Devices.Single(d => d.Id == 1).Address);
+                Assert.Equal(new[] { "2", "3" }, Column(main.dgvX_MC, 0));
+                Assert.Equal(new[] { "Button[03]", "Group 1", "True" }, new[] { 1, 2, 3 }.Select(c => main.dgvX_MC.Rows[1].Cells[c].Value.ToString()));
+                Assert.False(Parameter.daliParameter.daliMC[1].ADDRESS_ASSIGNED);
+
+                Press(main, bus, 3, "physicalRecogniseToolStripMenuItem");
+                Assert.Equal(1, bus.Devices.Single(d => d.Id == 3).Address);
                 Assert.Equal(new[] { "1", "2", "3" }, Column(main.dgvX_MC, 0));
-                Assert.Equal("Button[03]", main.dgvX_MC.Rows[2].Cells[1].Value);
-                Assert.True(Parameter.daliParameter.daliMC[3].ADDRESS_ASSIGNED);
+                Assert.Equal("False", main.dgvX_MC.Rows[0].Cells[3].Value.ToString());
             }
         }
 

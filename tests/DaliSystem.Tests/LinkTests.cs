@@ -42,6 +42,7 @@ namespace DaliSystem.Tests
                 Assert.False(ToDali.clientTcp.Connected);
                 TestHelper.Click(main, "readGearToolStripMenuItem");
                 Assert.Equal(0, main.dgvX_Connected.RowCount);
+                Assert.Equal("Virtual", TestHelper.Get<Label>(main, "label_State").Text);
             }
         }
 
