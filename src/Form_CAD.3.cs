@@ -249,7 +249,7 @@ namespace DaliSystem
                     // fills the panel, and drop any scroll. This also acts as the lower bound on
                     // zooming out.
                     imageStart = new Point(0, 0);
-                    if (imageFiledeletetransSize.Width / panel_CADLay.Width > imageFiledeletetransSize.Height / panel_CADLay.Height)
+                    if ((decimal)imageFiledeletetransSize.Width / panel_CADLay.Width > (decimal)imageFiledeletetransSize.Height / panel_CADLay.Height)
                     {
                         imageScale = (decimal)imageFiledeletetransSize.Width / (decimal)panel_CADLay.Width;
                     }
@@ -617,30 +617,33 @@ namespace DaliSystem
             if (panel2.Controls.ContainsKey("movePanel") == true)
             {
                 panel2.Controls.RemoveByKey("movePanel");
+                // Under Mono the release comes with a stale location once the panel is hidden, so
+                // the pointer's position is taken from the screen.
+                Point up = panel_CADLay.PointToClient(MousePosition);
 
                 // A release at the press point is a click. The view is left unchanged and only
                 // re-shown.
-                if (e.Location != mouseDownLocation)
+                if (up != mouseDownLocation)
                 {
                     if ((decimal)imageFiledeletetransSize.Width / imageScale > (decimal)panelImageSize.Width
                        && (decimal)imageFiledeletetransSize.Height / imageScale > (decimal)panelImageSize.Height)
                     {
                         // The scroll offset moves opposite to the mouse. For example, dragging 50
                         // px right lowers imageStart.X by 50.
-                        imageStart = new Point(imageStart.X - (e.Location.X - mouseDownLocation.X),
-                            imageStart.Y - (e.Location.Y - mouseDownLocation.Y));
+                        imageStart = new Point(imageStart.X - (up.X - mouseDownLocation.X),
+                            imageStart.Y - (up.Y - mouseDownLocation.Y));
                     }
-                    else if ((decimal)imageFiledeletetransSize.Width * imageScale > (decimal)panelImageSize.Width
-                    && (decimal)imageFiledeletetransSize.Height * imageScale <= (decimal)panelImageSize.Height)
+                    else if ((decimal)imageFiledeletetransSize.Width / imageScale > (decimal)panelImageSize.Width
+                    && (decimal)imageFiledeletetransSize.Height / imageScale <= (decimal)panelImageSize.Height)
                     {
-                        imageStart = new Point(imageStart.X - (e.Location.X - mouseDownLocation.X),
+                        imageStart = new Point(imageStart.X - (up.X - mouseDownLocation.X),
                             imageStart.Y);
                     }
-                    else if ((decimal)imageFiledeletetransSize.Width * imageScale <= (decimal)panelImageSize.Width
-                    && (decimal)imageFiledeletetransSize.Height * imageScale > (decimal)panelImageSize.Height)
+                    else if ((decimal)imageFiledeletetransSize.Width / imageScale <= (decimal)panelImageSize.Width
+                    && (decimal)imageFiledeletetransSize.Height / imageScale > (decimal)panelImageSize.Height)
                     {
                         imageStart = new Point(imageStart.X,
-                            imageStart.Y - (e.Location.Y - mouseDownLocation.Y));
+                            imageStart.Y - (up.Y - mouseDownLocation.Y));
                     }
 
                     // Same clamp order and bounds as the wheel handler.

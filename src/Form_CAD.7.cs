@@ -32,6 +32,8 @@ namespace DaliSystem
         private Rectangle rectChild;
         private decimal panelMouseMovePar;
         private bool RefressLampState = true;
+        // The lamps' states last handed to the plan, shown again on each drawing opened.
+        private int[,] lampStates;
 
         private List<BLOCK_STRUCT> Block = new List<BLOCK_STRUCT>();
         private BLOCK_STRUCT BlockSize;
@@ -209,10 +211,15 @@ namespace DaliSystem
 
         /// <summary>
         /// Loads a plan: its WMF for the picture and its DXF for the frame, the lamps and their
-        /// addresses. A DXF without the frame block S0 is refused and the plan shown stays.
+        /// addresses. A WMF without its DXF, or a DXF without the frame block S0, is refused and the
+        /// plan shown stays.
         /// </summary>
         public bool LoadDrawing(string wmfPath, string dxfPath)
         {
+            if (!File.Exists(dxfPath))
+            {
+                return false;
+            }
             List<string> lines = File.ReadAllLines(dxfPath).ToList();
             List<BLOCK_STRUCT> block = findBlock(lines);
             if (!creatSize(block))
@@ -250,6 +257,10 @@ namespace DaliSystem
             mathchLineLampText();
             selectedDevice = SelectedDeviceStype.none;
             loadImage();
+            if (lampStates != null)
+            {
+                ResetLampState(lampStates);
+            }
             return true;
         }
 

@@ -354,6 +354,7 @@ namespace DaliSystem
         }
         //重新设置灯具状态
         public void ResetLampState(int[,] lampState) {
+            lampStates = lampState;
             //状态标志
             bool[] State1 = new bool[this.BlockLamp.Count];
             bool[] State2 = new bool[this.BlockLineLamp.Count];

@@ -39,6 +39,7 @@ namespace DaliSystem
                 buttons[j] = new PictureBox { Image = bmp[j], Size = buttonSize, Location = pt[j], Tag = j };
                 buttons[j].MouseDown += button_MouseDown;
                 buttons[j].MouseMove += button_MouseMove;
+                buttons[j].MouseUp += button_MouseUp;
                 panel_Group.Controls.Add(buttons[j]);
             }
             if (Parameter.language.Equals("Chinese"))
@@ -54,6 +55,12 @@ namespace DaliSystem
             selected = (int)((PictureBox)sender).Tag;
             grip = e.Location;
             textBox_Name.Text = buttonName[selected];
+        }
+
+        // The frame marks the selected button once it is let go: a new BorderStyle gives the
+        // box a new handle, which under Mono ends the drag.
+        private void button_MouseUp(object sender, MouseEventArgs e)
+        {
             foreach (PictureBox box in buttons)
             {
                 box.BorderStyle = box == sender ? BorderStyle.FixedSingle : BorderStyle.None;

@@ -57,6 +57,9 @@ namespace DaliSystem.Tests
             using (Form_Main main = TestHelper.NewMain())
             {
                 Form_CAD plan = OpenPlan(main);
+                // The panel grows past the plan's 1000 x 600, wider than it is taller.
+                plan.Size += new Size(250, 100);
+                Application.DoEvents();
                 Assert.Equal(new object[] { "A0", "A1", "A2" }, Lamps(plan, "BlockLamp", "add"));
                 Assert.Equal(new object[] { "A5" }, Lamps(plan, "BlockLineLamp", "add"));
                 Assert.Equal(3, ((PointF[])Lamps(plan, "BlockLineLamp", "point")[0]).Length);
@@ -78,6 +81,36 @@ namespace DaliSystem.Tests
                 Point after = OnPanel(plan, 500, 300);
                 Assert.InRange(after.X, a1.X - 2, a1.X + 2);
                 Assert.InRange(after.Y, a1.Y - 2, a1.Y + 2);
+
+                // A drag pans by the drag, though Mono hands MouseUp the press point.
+                Point start = TestHelper.Get<Point>(plan, "imageStart");
+                MouseEventArgs press = new MouseEventArgs(MouseButtons.Left, 1, a1.X, a1.Y, 0);
+                Call(plan, "panel_CADLay_MouseDown", null, press);
+                Cursor.Position = TestHelper.Get<Panel>(plan, "panel_CADLay").PointToScreen(new Point(a1.X - 20, a1.Y - 15));
+                Call(plan, "panel_CADLay_MouseUp", null, press);
+                Assert.Equal(new Point(start.X + 20, start.Y + 15), TestHelper.Get<Point>(plan, "imageStart"));
+
+                // Zoomed out fully, the whole frame shows again.
+                for (int i = 0; i < 5; i++)
+                {
+                    Call(plan, "panel_CADLay_MouseWheel", null, new MouseEventArgs(MouseButtons.None, 0, a1.X, a1.Y, -120));
+                }
+                Assert.Equal(before, TestHelper.Get<decimal>(plan, "imageScale"));
+                Assert.Equal(Point.Empty, TestHelper.Get<Point>(plan, "imageStart"));
+
+                // With the link open, a read shows the lit lamps on at their levels, on this
+                // drawing and on the next one opened.
+                using (TestHelper.Connect(main, DaliGateway.Bus.CreateDefault(new Random(14))))
+                {
+                    TestHelper.Click(main, "readGearToolStripMenuItem");
+                    for (int i = 0; i < 2; i++)
+                    {
+                        Assert.Equal(new[] { "on", "on", "on" }, Lamps(plan, "BlockLamp", "state").Select(s => s.ToString()));
+                        Assert.Equal(new object[] { (byte)254, (byte)100, (byte)120 }, Lamps(plan, "BlockLamp", "level"));
+                        Assert.Equal("off", Lamps(plan, "BlockLineLamp", "state")[0].ToString());
+                        Assert.True(plan.LoadDrawing(Path.Combine(Data, "plan.wmf"), Path.Combine(Data, "plan.dxf")));
+                    }
+                }
             }
         }
 
@@ -169,6 +202,7 @@ namespace DaliSystem.Tests
             {
                 Form_CAD plan = OpenPlan(main);
                 Assert.False(plan.LoadDrawing(Path.Combine(Data, "plan.wmf"), Path.Combine(Data, "noframe.dxf")));
+                Assert.False(plan.LoadDrawing(Path.Combine(Data, "plan.wmf"), Path.Combine(Data, "missing.dxf")));
                 Assert.Equal(new object[] { "A0", "A1", "A2" }, Lamps(plan, "BlockLamp", "add"));
                 Assert.NotNull(TestHelper.Get<Panel>(plan, "panel_CADLay").BackgroundImage);
             }
