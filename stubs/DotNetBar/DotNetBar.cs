@@ -19,6 +19,14 @@ namespace DevComponents.DotNetBar
     {
         public eButtonColor ColorTable { get; set; }
         public eDotNetBarStyle Style { get; set; }
+
+        // Mono's button leaves out a caption that does not fit inside its 3D border's padding,
+        // as on the forms' small buttons; the caption is drawn here over the whole face.
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            ControlPaint.DrawButton(e.Graphics, ClientRectangle, !Enabled ? ButtonState.Inactive : Capture && ClientRectangle.Contains(PointToClient(MousePosition)) ? ButtonState.Pushed : ButtonState.Normal);
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding);
+        }
     }
 
     public class LabelX : Label
