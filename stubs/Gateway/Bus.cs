@@ -69,7 +69,28 @@ namespace DaliGateway
         public byte Type;
         public byte[] Registers = new byte[256];
         public byte[,] Memory = new byte[256, 256];
+        // A combined panel keeps its button data apart from its screen settings: the value a
+        // session writes at page 0 item 9 picks the buttons (the panel type code) or the screen
+        // (0). Items 6 to 9 of page 0 open, close and pick, and stand in both; the button
+        // sound, night light and pilot lamp (the buttons' page 0 items 0 to 2) are kept in the
+        // system settings, page 8 items 0 to 2.
+        public byte[,] ButtonMemory = new byte[256, 256];
+        public bool Buttons;
         public int Page, Index;
+
+        public byte[,] MemoryAt(ref int page, int index)
+        {
+            if (Type != 0x88 || !Buttons || (page == 0 && index >= 6))
+            {
+                return Memory;
+            }
+            if (page == 0 && index < 3)
+            {
+                page = 8;
+                return Memory;
+            }
+            return ButtonMemory;
+        }
 
         public InputDevice(int id, int address, byte type, byte version)
         {
@@ -219,7 +240,14 @@ namespace DaliGateway
                 List<byte> answers = new List<byte>();
                 int type = enabledType;
                 enabledType = -1;
-                if (address >= 0xA1 && address <= 0xCB && (address & 1) == 1)
+                bool special = address >= 0xA1 && address <= 0xCB && (address & 1) == 1;
+                // Any instruction on the bus ends every gear's write-enabled state, but for the
+                // DTR0-2 settings, WRITE MEMORY LOCATION, ENABLE WRITE MEMORY and the DTR queries.
+                if (special ? address != 0xA3 && address != 0xC3 && address != 0xC5 && address != 0xC7 : (address & 1) == 0 || (command != 0x81 && command != 0x98 && command != 0x9C && command != 0x9D))
+                {
+                    Gears.ForEach(g => g.WriteEnabled = false);
+                }
+                if (special)
                 {
                     Special(address, command, answers);
                 }
@@ -350,10 +378,6 @@ namespace DaliGateway
 
         private void Command(Gear gear, byte command, int type, List<byte> answers)
         {
-            if (command != 0x81)
-            {
-                gear.WriteEnabled = false;
-            }
             if (type == 6 && gear.Type == 6 && command >= 0xE0)
             {
                 if (command == 0xE3)
@@ -546,6 +570,7 @@ namespace DaliGateway
 
         private byte Device(InputDevice device, byte command1, byte command2)
         {
+            int page;
             switch (command1)
             {
                 case 0x00:
@@ -559,10 +584,16 @@ namespace DaliGateway
                     device.Index = command2;
                     return 0;
                 case 0x04:
-                    device.Memory[device.Page, device.Index] = command2;
+                    page = device.Page;
+                    device.MemoryAt(ref page, device.Index)[page, device.Index] = command2;
+                    if (device.Page == 0 && device.Index == 9)
+                    {
+                        device.Buttons = command2 != 0;
+                    }
                     return 0;
                 case 0x05:
-                    return device.Memory[device.Page, command2];
+                    page = device.Page;
+                    return device.MemoryAt(ref page, command2)[page, command2];
             }
             if (device.IsSensor && command1 == 0x86)
             {

@@ -61,6 +61,8 @@ namespace DaliSystem.Tests
                 Gear hall = bus.Gears.Single(g => g.Short == 0);
                 Assert.Equal(new[] { 200, 0x20, 77 }, new[] { hall.Max, hall.Groups, hall.Scenes[3] });
                 Assert.Equal(new[] { 3, 4 }, new int[] { corridor.Short, corridor.FadeTime });
+                // Each gear keeps its own name.
+                Assert.Equal(new[] { "Hall", "Kitchen", "Desk" }, new[] { 0, 1, 2 }.Select(a => bus.Gears.Single(g => g.Short == a).Name));
 
                 TestHelper.Click(main, "readGearToolStripMenuItem");
                 Assert.Equal(new[] { "0", "1", "2", "3" }, main.dgvX_Connected.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()));
@@ -198,6 +200,8 @@ namespace DaliSystem.Tests
                     key.CmdB = bradavan_PanelButton86_DataType.BUTTON86_CMD.Off;
                     file.daliButton86[1].Buttons[0] = key;
                     file.daliLcdButton86[1].deviceItems[2].name = bradavan_LCD86_DataType.DEVICE_ITEM_NAME.KeTing;
+                    file.daliLcdButton86[1].systemParameter.borderColor = bradavan_LCD86_DataType.COLOR_INDEX.COLOR_5;
+                    file.daliLcdButton86[1].systemParameter.buttonSound = true;
                 });
                 WritePanel(main, "writeLcd86ToolStripMenuItem");
                 WritePanel(main, "writeButton86ToolStripMenuItem");
@@ -216,6 +220,11 @@ namespace DaliSystem.Tests
                 Assert.True(read.daliButton86[1].Buttons[0].CmdEnableA);
                 Assert.Equal(bradavan_LCD86_DataType.DEVICE_ITEM_NAME.KeTing, read.daliLcdButton86[1].deviceItems[2].name);
                 Assert.Equal(project.daliLcdButton86[1].PanelType, read.daliLcdButton86[1].PanelType);
+                // The combined panel's button data, written last, leave its screen settings be.
+                bradavan_PanelButton86_DataType.PANEL_BUTTON86LCD86 written = project.daliLcdButton86[1], combined = read.daliLcdButton86[1];
+                Assert.Equal(new object[] { written.sceneItems[0].state, written.sceneItems[0].daliSceneIndex, written.deviceItems[0].name }, new object[] { combined.sceneItems[0].state, combined.sceneItems[0].daliSceneIndex, combined.deviceItems[0].name });
+                Assert.Equal(new[] { bradavan_LCD86_DataType.COLOR_INDEX.COLOR_5, written.systemParameter.backgroundColor, written.systemParameter.fontColor }, new[] { combined.systemParameter.borderColor, combined.systemParameter.backgroundColor, combined.systemParameter.fontColor });
+                Assert.True(combined.systemParameter.buttonSound);
             }
         }
     }
