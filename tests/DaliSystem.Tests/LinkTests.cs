@@ -111,7 +111,19 @@ namespace DaliSystem.Tests
                 TestHelper.Click(main, "readMCToolStripMenuItem");
                 Assert.Equal("15s", main.dgvX_MC.Rows[0].Cells[7].Value);
                 Parameter.daliParameter.daliMC[1].DT_AB = -1;
-                TestHelper.WhenShown<Form_Search>(form => TestHelper.When(() => TestHelper.Get<ListBox>(form, "listBox1").Items.Count > 6, () => bus.Press(1)));
+                // The button is pressed, and kept pressed, while the gateway searches: the search
+                // logs every poll and can keep the form's thread too busy for a timer.
+                new System.Threading.Thread(() =>
+                {
+                    while (!bus.Press(1))
+                    {
+                        System.Threading.Thread.Sleep(20);
+                    }
+                    while (bus.Press(1))
+                    {
+                        System.Threading.Thread.Sleep(20);
+                    }
+                }) { IsBackground = true }.Start();
                 TestHelper.Click(main, "searchToolStripMenuItem");
                 Assert.Equal(0, main.dgvX_MC.CurrentCell.RowIndex);
                 // The search reads the panel again, its A-B delay as the reads do.
