@@ -78,18 +78,17 @@ namespace DaliGateway
         public bool Buttons;
         public int Page, Index;
 
-        public byte[,] MemoryAt(ref int page, int index)
+        public ref byte Cell(int page, int index)
         {
             if (Type != 0x88 || !Buttons || (page == 0 && index >= 6))
             {
-                return Memory;
+                return ref Memory[page, index];
             }
             if (page == 0 && index < 3)
             {
-                page = 8;
-                return Memory;
+                return ref Memory[8, index];
             }
-            return ButtonMemory;
+            return ref ButtonMemory[page, index];
         }
 
         public InputDevice(int id, int address, byte type, byte version)
@@ -243,7 +242,10 @@ namespace DaliGateway
                 bool special = address >= 0xA1 && address <= 0xCB && (address & 1) == 1;
                 // Any instruction on the bus ends every gear's write-enabled state, but for the
                 // DTR0-2 settings, WRITE MEMORY LOCATION, ENABLE WRITE MEMORY and the DTR queries.
-                if (special ? address != 0xA3 && address != 0xC3 && address != 0xC5 && address != 0xC7 : (address & 1) == 0 || (command != 0x81 && command != 0x98 && command != 0x9C && command != 0x9D))
+                bool keepsWriteEnabled = special
+                    ? address == 0xA3 || address == 0xC3 || address == 0xC5 || address == 0xC7
+                    : (address & 1) == 1 && (command == 0x81 || command == 0x98 || command == 0x9C || command == 0x9D);
+                if (!keepsWriteEnabled)
                 {
                     Gears.ForEach(g => g.WriteEnabled = false);
                 }
@@ -570,7 +572,6 @@ namespace DaliGateway
 
         private byte Device(InputDevice device, byte command1, byte command2)
         {
-            int page;
             switch (command1)
             {
                 case 0x00:
@@ -584,16 +585,14 @@ namespace DaliGateway
                     device.Index = command2;
                     return 0;
                 case 0x04:
-                    page = device.Page;
-                    device.MemoryAt(ref page, device.Index)[page, device.Index] = command2;
+                    device.Cell(device.Page, device.Index) = command2;
                     if (device.Page == 0 && device.Index == 9)
                     {
                         device.Buttons = command2 != 0;
                     }
                     return 0;
                 case 0x05:
-                    page = device.Page;
-                    return device.MemoryAt(ref page, command2)[page, command2];
+                    return device.Cell(device.Page, command2);
             }
             if (device.IsSensor && command1 == 0x86)
             {
