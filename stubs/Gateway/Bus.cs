@@ -241,10 +241,11 @@ namespace DaliGateway
                 enabledType = -1;
                 bool special = address >= 0xA1 && address <= 0xCB && (address & 1) == 1;
                 // Any instruction on the bus ends every gear's write-enabled state, but for the
-                // DTR0-2 settings, WRITE MEMORY LOCATION, ENABLE WRITE MEMORY and the DTR queries.
+                // DTR0-2 settings, WRITE MEMORY LOCATION and the DTR queries; ENABLE WRITE MEMORY then
+                // enables the gear it addresses.
                 bool keepsWriteEnabled = special
                     ? address == 0xA3 || address == 0xC3 || address == 0xC5 || address == 0xC7
-                    : (address & 1) == 1 && (command == 0x81 || command == 0x98 || command == 0x9C || command == 0x9D);
+                    : (address & 1) == 1 && (command == 0x98 || command == 0x9C || command == 0x9D);
                 if (!keepsWriteEnabled)
                 {
                     Gears.ForEach(g => g.WriteEnabled = false);

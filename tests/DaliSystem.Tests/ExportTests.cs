@@ -39,6 +39,8 @@ namespace DaliSystem.Tests
                     file.daliECG[0].MAX_LEVEL = 200;
                     file.daliECG[0].GROUP_VALUE_5 = true;
                     file.daliECG[0].Scene_VALUE_3 = 77;
+                    file.daliECG[1].DEVICE_NAME = "North";
+                    file.daliECG[2].DEVICE_NAME = "South-East";
                     file.daliECG[3] = file.daliECG[5];
                     file.daliECG[3].SHORT_ADDRESS = 3;
                     file.daliECG[3].FADE_TIME = 4;
@@ -53,7 +55,8 @@ namespace DaliSystem.Tests
                         {
                             files.SelectedIndex = 3;
                         }
-                        TestHelper.Get<Button>(form, "buttonX6").PerformClick();
+                        // Names alone for the gear between the first and the moved one.
+                        TestHelper.Get<Button>(form, i == 1 || i == 2 ? "buttonX2" : "buttonX6").PerformClick();
                     }
                     TestHelper.Get<Button>(form, "buttonX5").PerformClick();
                 });
@@ -62,7 +65,7 @@ namespace DaliSystem.Tests
                 Assert.Equal(new[] { 200, 0x20, 77 }, new[] { hall.Max, hall.Groups, hall.Scenes[3] });
                 Assert.Equal(new[] { 3, 4 }, new int[] { corridor.Short, corridor.FadeTime });
                 // Each gear keeps its own name.
-                Assert.Equal(new[] { "Hall", "Kitchen", "Desk" }, new[] { 0, 1, 2 }.Select(a => bus.Gears.Single(g => g.Short == a).Name));
+                Assert.Equal(new[] { "Hall", "North", "South-East" }, new[] { 0, 1, 2 }.Select(a => bus.Gears.Single(g => g.Short == a).Name));
 
                 TestHelper.Click(main, "readGearToolStripMenuItem");
                 Assert.Equal(new[] { "0", "1", "2", "3" }, main.dgvX_Connected.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()));
