@@ -373,6 +373,13 @@ namespace DaliSystem
                 }
             }
             RefreshTables(false);
+            // Another gear may now hold each address: the group and scene tables show what the
+            // reads of the listed gear find on the bus.
+            if (ToDali.clientTcp.Connected)
+            {
+                Read(5, sceneSwitch);
+                Read(6, sceneSwitch);
+            }
             tabControl1.SelectedTab = tabPage_Connected;
         }
 

@@ -33,14 +33,21 @@ namespace DaliSystem.Tests
             using (Form_Main main = TestHelper.NewMain())
             using (TestHelper.Connect(main, bus))
             {
-                Range("10-20");
+                TestHelper.Click(main, "readGroupToolStripMenuItem");
+                TestHelper.Click(main, "readSceneValueToolStripMenuItem");
+                Range("0-4");
                 TestHelper.Click(main, "randomAllToolStripMenuItem");
                 // Found in the order of their random addresses, from the lowest address of the range.
                 Gear[] found = bus.Gears.OrderBy(g => g.Random).ToArray();
-                Assert.Equal(Enumerable.Range(10, 5), found.Select(g => g.Short));
-                Assert.Equal(new[] { "10", "11", "12", "13", "14" }, Column(main.dgvX_Connected, 0));
+                Assert.Equal(Enumerable.Range(0, 5), found.Select(g => g.Short));
+                Assert.Equal(new[] { "0", "1", "2", "3", "4" }, Column(main.dgvX_Connected, 0));
                 Assert.Equal(found.Select(g => g.Random.ToString("X6")), Column(main.dgvX_Connected, 7));
                 Assert.All(bus.Gears, g => Assert.Equal(0, g.Groups));
+                // The group and scene tables hold what the bus holds, not what the address's gear before had.
+                Assert.Equal(5, main.dgvX_Group.RowCount);
+                Assert.All(main.dgvX_Group.Rows.Cast<DataGridViewRow>(), r => Assert.DoesNotContain(r.Cells.Cast<DataGridViewCell>(), c => true.Equals(c.Value)));
+                Gear hall = bus.Gears.Single(g => g.Name == "Hall");
+                Assert.Equal("200", main.dgvX_Scene.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString().StartsWith("[0" + hall.Short + "]")).Cells[2].Value.ToString());
                 Assert.Equal(found.Select(g => g.Type == 8 ? "Colour control" : "LED module"), Column(main.dgvX_Connected, 3));
             }
         }
