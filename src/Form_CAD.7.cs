@@ -300,9 +300,16 @@ namespace DaliSystem
             using (OpenFileDialog dialog = new OpenFileDialog())
             {
                 dialog.Filter = "WMF|*.wmf";
-                if (dialog.ShowDialog(this) == DialogResult.OK && !LoadDrawing(dialog.FileName, Path.ChangeExtension(dialog.FileName, ".dxf")))
+                if (dialog.ShowDialog(this) != DialogResult.OK)
                 {
-                    MessageBox.Show(Parameter.language.Equals("Chinese") ? "图纸没有图框（S0）。" : "The drawing has no frame (S0).", Parameter.AppName);
+                    return;
+                }
+                string dxf = Path.ChangeExtension(dialog.FileName, ".dxf");
+                if (!LoadDrawing(dialog.FileName, dxf))
+                {
+                    bool chinese = Parameter.language.Equals("Chinese");
+                    MessageBox.Show(File.Exists(dxf) ? (chinese ? "图纸没有图框（S0）。" : "The drawing has no frame (S0).")
+                        : (chinese ? "找不到图纸的 DXF 文件：" : "The drawing's DXF file was not found: ") + dxf, Parameter.AppName);
                 }
             }
         }
