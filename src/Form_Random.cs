@@ -327,6 +327,7 @@ namespace DaliSystem
                                     if (insert == true)
                                     {
                                         frmParent.dgvX_Connected.Rows.RemoveAt(row_num);
+                                        Parameter.daliParameter.daliECG[i].ADDRESS_ASSIGNED = false;
                                     }
                                 }
 
@@ -869,13 +870,15 @@ namespace DaliSystem
 
 
                 // Rows are shifted from the bottom up so each row is copied before it is
-                // overwritten. Only the listed columns move.
+                // overwritten.
                 for (int moveRow = (frmParent.dgvX_Connected.RowCount - 1); moveRow > row; moveRow--)
                 {
                     frmParent.dgvX_Connected.Rows[moveRow].Cells[0].Value = frmParent.dgvX_Connected.Rows[moveRow - 1].Cells[0].Value;
+                    frmParent.dgvX_Connected.Rows[moveRow].Cells[1].Value = frmParent.dgvX_Connected.Rows[moveRow - 1].Cells[1].Value;
                     frmParent.dgvX_Connected.Rows[moveRow].Cells[2].Value = frmParent.dgvX_Connected.Rows[moveRow - 1].Cells[2].Value;
                     frmParent.dgvX_Connected.Rows[moveRow].Cells[3].Value = frmParent.dgvX_Connected.Rows[moveRow - 1].Cells[3].Value;
                     frmParent.dgvX_Connected.Rows[moveRow].Cells[4].Value = frmParent.dgvX_Connected.Rows[moveRow - 1].Cells[4].Value;
+                    frmParent.dgvX_Connected.Rows[moveRow].Cells[5].Value = frmParent.dgvX_Connected.Rows[moveRow - 1].Cells[5].Value;
                     frmParent.dgvX_Connected.Rows[moveRow].Cells[6].Value = frmParent.dgvX_Connected.Rows[moveRow - 1].Cells[6].Value;
                     frmParent.dgvX_Connected.Rows[moveRow].Cells[7].Value = frmParent.dgvX_Connected.Rows[moveRow - 1].Cells[7].Value;
                     frmParent.dgvX_Connected.Rows[moveRow].Cells[8].Value = frmParent.dgvX_Connected.Rows[moveRow - 1].Cells[8].Value;
@@ -884,14 +887,18 @@ namespace DaliSystem
                     frmParent.dgvX_Connected.Rows[moveRow].Cells[11].Value = frmParent.dgvX_Connected.Rows[moveRow - 1].Cells[11].Value;
                     frmParent.dgvX_Connected.Rows[moveRow].Cells[12].Value = frmParent.dgvX_Connected.Rows[moveRow - 1].Cells[12].Value;
                     frmParent.dgvX_Connected.Rows[moveRow].Cells[13].Value = frmParent.dgvX_Connected.Rows[moveRow - 1].Cells[13].Value;
+                    frmParent.dgvX_Connected.Rows[moveRow].Cells[14].Value = frmParent.dgvX_Connected.Rows[moveRow - 1].Cells[14].Value;
+                    frmParent.dgvX_Connected.Rows[moveRow].Cells[15].Value = frmParent.dgvX_Connected.Rows[moveRow - 1].Cells[15].Value;
 
                 }
                 
             }
             frmParent.dgvX_Connected.Rows[row].Cells[0].Value = shortAddress.ToString();
+            frmParent.dgvX_Connected.Rows[row].Cells[1].Value = "?";
             frmParent.dgvX_Connected.Rows[row].Cells[2].Value = "unknown";
             frmParent.dgvX_Connected.Rows[row].Cells[3].Value = "?";
             frmParent.dgvX_Connected.Rows[row].Cells[4].Value = "?";
+            frmParent.dgvX_Connected.Rows[row].Cells[5].Value = "?";
             frmParent.dgvX_Connected.Rows[row].Cells[6].Value = "?";
             frmParent.dgvX_Connected.Rows[row].Cells[7].Value = "?";
             frmParent.dgvX_Connected.Rows[row].Cells[8].Value = "?";
@@ -900,6 +907,8 @@ namespace DaliSystem
             frmParent.dgvX_Connected.Rows[row].Cells[11].Value = "?";
             frmParent.dgvX_Connected.Rows[row].Cells[12].Value = "?";
             frmParent.dgvX_Connected.Rows[row].Cells[13].Value ="?";
+            frmParent.dgvX_Connected.Rows[row].Cells[14].Value = "?";
+            frmParent.dgvX_Connected.Rows[row].Cells[15].Value = "?";
             // getNewDaliAddress1, CheckAddress and the 64-count stop in GET_INFO all read this
             // flag.
             Parameter.daliParameter.daliECG[shortAddress].ADDRESS_ASSIGNED = true;

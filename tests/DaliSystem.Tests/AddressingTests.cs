@@ -60,22 +60,28 @@ namespace DaliSystem.Tests
             using (Form_Main main = TestHelper.NewMain())
             using (TestHelper.Connect(main, bus))
             {
+                TestHelper.Click(main, "readGearToolStripMenuItem");
+                TestHelper.Click(main, "readGroupToolStripMenuItem");
+                object deskFirmware = main.dgvX_Connected.Rows[2].Cells[5].Value;
+                // The gear at 1 is replaced by the new one, and the one at 5 taken away.
+                bus.Gears.RemoveAll(g => g.Short == 1 || g.Short == 5);
                 TestHelper.Click(main, "askAddressToolStripMenuItem");
                 Range("0-63");
                 TestHelper.WhenShown<Form_Address2>(form =>
                 {
                     ComboBox box = TestHelper.Get<ComboBox>(form, "comboBoxEx_address");
-                    Assert.Equal("3", box.SelectedItem);
-                    Assert.DoesNotContain("5", box.Items.Cast<string>());
-                    box.SelectedItem = "9";
+                    Assert.Equal("1", box.SelectedItem);
+                    Assert.DoesNotContain("2", box.Items.Cast<string>());
                     TestHelper.Get<Button>(form, "buttonX_OK").PerformClick();
                 });
                 TestHelper.Click(main, "randomNewToolStripMenuItem");
-                Assert.Equal(9, fresh.Short);
-                Assert.Equal(new[] { 0, 1, 2, 5 }, bus.Gears.Where(g => g != fresh).Select(g => g.Short));
-                Assert.Equal(new[] { "0", "1", "2", "5", "9" }, Column(main.dgvX_Connected, 0));
+                Assert.Equal(1, fresh.Short);
+                Assert.Equal(new[] { 0, 2 }, bus.Gears.Where(g => g != fresh).Select(g => g.Short));
+                Assert.Equal(new[] { "0", "1", "2" }, Column(main.dgvX_Connected, 0));
+                Assert.Equal(new[] { "[00]", "[01]", "[02]" }, Column(main.dgvX_Group, 0).Select(c => c.Substring(0, 4)));
                 Assert.Equal("Colour control", main.dgvX_Connected.Rows[2].Cells[3].Value);
-                Assert.Equal(fresh.Random.ToString("X6"), main.dgvX_Connected.Rows[4].Cells[7].Value);
+                Assert.Equal(deskFirmware, main.dgvX_Connected.Rows[2].Cells[5].Value);
+                Assert.Equal(fresh.Random.ToString("X6"), main.dgvX_Connected.Rows[1].Cells[7].Value);
             }
         }
 
