@@ -71,9 +71,9 @@ namespace DaliSystem
                 Point location = new Point((int)Math.Round((decimal)BlockCurtain[i].location.X * (decimal)imageFiledeletetransSize.Width / (imageScale * scaleX) - (decimal)imageStart.X, 0, MidpointRounding.ToEven),
                     (int)Math.Round((decimal)imageFiledeletetransSize.Height / imageScale - (decimal)BlockCurtain[i].location.Y * (decimal)imageFiledeletetransSize.Height / (imageScale * scaleY) - (decimal)imageStart.Y, 0, MidpointRounding.ToEven));
                 Point center = new Point((int)((decimal)BlockCurtain[i].location.X * (decimal)imageFiledeletetransSize.Width / (imageScale * scaleX) - (decimal)imageStart.X),
-                    (int)((decimal)imageFiledeletetransSize.Height / imageScale - (decimal)BlockCurtain[i].location.Y * (decimal)imageFiledeletetransSize.Width / (imageScale * scaleX) - (decimal)imageStart.Y));
+                    (int)((decimal)imageFiledeletetransSize.Height / imageScale - (decimal)BlockCurtain[i].location.Y * (decimal)imageFiledeletetransSize.Height / (imageScale * scaleY) - (decimal)imageStart.Y));
                 Size size = new Size((int)((decimal)BlockCurtain[i].size.Width * (decimal)imageFiledeletetransSize.Width / (imageScale * scaleX)),
-                    (int)((decimal)BlockCurtain[i].size.Height * (decimal)imageFiledeletetransSize.Width / (imageScale * scaleX)));
+                    (int)((decimal)BlockCurtain[i].size.Height * (decimal)imageFiledeletetransSize.Height / (imageScale * scaleY)));
                 DrawCurtainState(g, BlockCurtain[i].state, center, size, BlockCurtain[i].level);
                 if (SHOWLAMPATTRIBUTES)
                 {//绘制文字
@@ -140,7 +140,7 @@ namespace DaliSystem
                     selectLampCenterLocation = new Point((int)Math.Round((decimal)selectCurtain.location.X * (decimal)imageFiledeletetransSize.Width / (imageScale * scaleX) - (decimal)imageStart.X, 0, MidpointRounding.ToEven),
                         (int)Math.Round((decimal)imageFiledeletetransSize.Height / imageScale - (decimal)selectCurtain.location.Y * (decimal)imageFiledeletetransSize.Height / (imageScale * scaleY) - (decimal)imageStart.Y, 0, MidpointRounding.ToEven));
                     selectLampSize = new Size((int)Math.Round((decimal)selectCurtain.size.Width * (decimal)imageFiledeletetransSize.Width / (imageScale * scaleX), 0, MidpointRounding.ToEven),
-                        (int)Math.Round((decimal)imageFiledeletetransSize.Height / imageScale - (decimal)selectCurtain.size.Height * (decimal)imageFiledeletetransSize.Height / (imageScale * scaleY), 0, MidpointRounding.ToEven));
+                        (int)Math.Round((decimal)selectCurtain.size.Height * (decimal)imageFiledeletetransSize.Height / (imageScale * scaleY), 0, MidpointRounding.ToEven));
                     rect = new Rectangle(selectLampCenterLocation.X - 10, selectLampCenterLocation.Y - 10, selectLampSize.Width + 20, selectLampSize.Height + 20);//用红色方框标注选择的设备
                     break;
                 case SelectedDeviceStype.fan:
@@ -204,7 +204,10 @@ namespace DaliSystem
             g.Dispose();
             // Centres the image in the panel; when the image is the same size as the panel the
             // offset is 0.
-            panel_CADLay.CreateGraphics().DrawImage(render, (panel_CADLay.Width - m.Width) / 2, (panel_CADLay.Height - m.Height) / 2);//输出，100%大小时不偏移
+            using (Graphics panelGraphics = panel_CADLay.CreateGraphics())
+            {
+                panelGraphics.DrawImage(render, (panel_CADLay.Width - m.Width) / 2, (panel_CADLay.Height - m.Height) / 2);//输出，100%大小时不偏移
+            }
             // Both bitmaps are disposed on every call because a new pair is made on each redraw.
             m.Dispose();
             render.Dispose();
