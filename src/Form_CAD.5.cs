@@ -311,10 +311,10 @@ namespace DaliSystem
                         BlockButtonGroup.Insert(i, button);
                         selectButtonGroup = button;
 
-                        imageList_groupImageDetail.Images.RemoveByKey(listView_groupPanel.SelectedItems[0].Name + ".png");
-                        imageList_groupImageDetail.Images.Add(listView_groupPanel.SelectedItems[0].Name + ".png", getGroupImageDetail(button));
-                        imageList_groupImage.Images.RemoveByKey(listView_groupPanel.SelectedItems[0].Name + ".png");
-                        imageList_groupImage.Images.Add(listView_groupPanel.SelectedItems[0].Name + ".png", getGroupImage(button));
+                        imageList_groupImageDetail.Images.RemoveByKey(item.Name + ".png");
+                        imageList_groupImageDetail.Images.Add(item.Name + ".png", getGroupImageDetail(button));
+                        imageList_groupImage.Images.RemoveByKey(item.Name + ".png");
+                        imageList_groupImage.Images.Add(item.Name + ".png", getGroupImage(button));
 
                         this.listView_groupPanel.Refresh();
                         this.listView_groupDetail.Refresh();
