@@ -11,6 +11,7 @@ using System.Drawing.Drawing2D;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Resources;
+using System.Globalization;
 
 namespace DaliSystem
 {
@@ -79,9 +80,9 @@ namespace DaliSystem
                                 TEXT_STRUCT str;
                                 str.text = ContentText;
                                 
-                                // float.Parse follows the current culture and throws on
-                                // coordinates it cannot read.
-                                str.location = new PointF(float.Parse(val[1].Trim()), float.Parse(val[2].Trim()));
+                                // float.Parse reads the DXF coordinates with the invariant
+                                // culture and throws on coordinates it cannot read.
+                                str.location = new PointF(float.Parse(val[1].Trim(), CultureInfo.InvariantCulture), float.Parse(val[2].Trim(), CultureInfo.InvariantCulture));
                                 Textstr.Add(str);
                                 // Removing the entity here is what lets findBegin move on; without
                                 // it the same entity would be found again on the next pass.
@@ -289,7 +290,10 @@ namespace DaliSystem
                     }
                 }
                 if (!TEMP) {
-                    if (c - a == 2 || c - a == 1) {
+                    if (c == a) {
+                        block = true;
+                    }
+                    else if (c - a == 2 || c - a == 1) {
                         a = c;
                         b = c;
                     }
@@ -337,7 +341,10 @@ namespace DaliSystem
                     }
                 }
                 if (!TEMP2) {
-                    if (c - a == 2 || c - a == 1) {
+                    if (c == a) {
+                        block = true;
+                    }
+                    else if (c - a == 2 || c - a == 1) {
                         c = a;
                         b = a;
                     }
@@ -365,14 +372,15 @@ namespace DaliSystem
                 State2[a] = false;
             }
             string StrData;
+            int Addr;
             for (int a = 0; a < lampState.GetLength(0); a++) {
                 for (int c1 = 0; c1 < BlockLamp.Count; c1++) {
                     StrData = this.BlockLamp[c1].add.Trim();
                     // The address is the label without its first character, e.g. "A12" gives 12;
-                    // int.Parse throws if the rest is not a number.
+                    // a label whose rest is not a number matches no row.
                     StrData = string.IsNullOrWhiteSpace(StrData) ? string. Empty : StrData.Substring(1).Trim();
                     // If several rows hold the same address, the last of them wins.
-                    if (!string.IsNullOrWhiteSpace(StrData) && lampState[a, 0] == int.Parse(StrData)) {
+                    if (!string.IsNullOrWhiteSpace(StrData) && int.TryParse(StrData, out Addr) && lampState[a, 0] == Addr) {
                         BLOCK_LAMP_STRUCT ball = this.BlockLamp[c1];
                         this.BlockLamp.RemoveAt(c1);
                         // Any state code other than normal, professor or error is shown as lost.
@@ -389,7 +397,7 @@ namespace DaliSystem
                 for (int c1 = 0; c1 < BlockLineLamp.Count; c1++) {
                     StrData = this.BlockLineLamp[c1].add.Trim();
                     StrData = string.IsNullOrWhiteSpace(StrData) ? string.Empty : StrData.Substring(1).Trim();
-                    if (!string.IsNullOrWhiteSpace(StrData) && lampState[a, 0] == int.Parse(StrData)) {
+                    if (!string.IsNullOrWhiteSpace(StrData) && int.TryParse(StrData, out Addr) && lampState[a, 0] == Addr) {
                         BLOCK_LINE_LAMP_STRUCT ball = this.BlockLineLamp[c1];
                         this.BlockLineLamp.RemoveAt(c1);
                         ball.state = lampState[a, 1] == (int)(Form_CAD.LAMPSTATE.on) ? LAMPSTATE.on : lampState[a, 1] == (int)Form_CAD.LAMPSTATE.off ? Form_CAD.LAMPSTATE.off : lampState[a, 1] == (int)Form_CAD.LAMPSTATE.error ? Form_CAD.LAMPSTATE.error : LAMPSTATE.lost;
