@@ -53,6 +53,7 @@ namespace DaliSystem
 
         public bool isAll = false;
         private bool isAddress = false;
+        private bool sensorsDisabled = false;
 
         private byte discoveryGroupAddress;
         private uint discoverySearchAddrCurrent;//地址搜索范围变量
@@ -3358,7 +3359,7 @@ namespace DaliSystem
                 System.Threading.Thread.Sleep(50);
                 WriteToDali(0xC1, 0x08, false, out data1, out data2);
                 System.Threading.Thread.Sleep(50);
-                WriteToDali((byte)((address << 1) | 0x01), 0xFA, false, out data1, out data2);
+                WriteToDali((byte)((address << 1) | 0x01), 0xFA, true, out data1, out data2);
                 System.Threading.Thread.Sleep(50);
                 if (data2 == DALI_Handle.RESPONSE_YES)
                 {
@@ -3393,7 +3394,7 @@ namespace DaliSystem
                 System.Threading.Thread.Sleep(50);
                 WriteToDali(0xC1, 0x08, false, out data1, out data2);
                 System.Threading.Thread.Sleep(50);
-                WriteToDali((byte)((address << 1) | 0x01), 0xFA, false, out data1, out data2);
+                WriteToDali((byte)((address << 1) | 0x01), 0xFA, true, out data1, out data2);
                 System.Threading.Thread.Sleep(50);
                 if (data2 == DALI_Handle.RESPONSE_YES)
                 {
@@ -3613,7 +3614,17 @@ namespace DaliSystem
         //中断发送命令
         private void buttonX1_Click(object sender, EventArgs e)
         {
-            discoveryState = discovery_state.DISCOVERY_END;
+            if (sensorsDisabled)
+            {
+                if (discoveryState != discovery_state.DISCOVERY_ENABLESENSOR)
+                {
+                    discoveryState = discovery_state.DISCOVERY_ENABLESENSOR_START;
+                }
+            }
+            else
+            {
+                discoveryState = discovery_state.DISCOVERY_END;
+            }
         }
 
         //发送数据
@@ -4192,7 +4203,7 @@ namespace DaliSystem
                                 ReadRotate(Parameter.daliParameter.daliMC[this.mc_num].ADDRESS);
                             }
                         }
-                        else
+                        else if (mc_num >= 0x40)
                         {
                             bool sensorenable = Parameter.daliParameter.daliSensor[mc_num - 0x40].ENABLE;
                             DaliClass.resetSensor(mc_num - 0x40);
@@ -4211,21 +4222,21 @@ namespace DaliSystem
                                 {
                                     if (isAll == true)
                                     {
-                                        ReadSensor_Open((byte)this.mc_num);
+                                        ReadSensor_Open((byte)i);
                                     }
                                 }
                                 else if (Parameter.daliParameter.daliSensor[i].TYPE == DALI_DataType.SENSOR_INPUT_CLOSE)
                                 {
                                     if (isAll == true)
                                     {
-                                        ReadSensor_Close((byte)this.mc_num);
+                                        ReadSensor_Close((byte)i);
                                     }
                                 }
                                 else
                                 {
                                     if (isAll == true)
                                     {
-                                        ReadSensor((byte)this.mc_num);
+                                        ReadSensor((byte)i);
                                     }
                                 }
                             }
@@ -4728,6 +4739,7 @@ namespace DaliSystem
                         WriteToDali(0x83, 0x86, 0x00, false, out daliResponse, out responseStatus);//失能寄存器为0x86
                         WriteToDali(0x84, 0x86, 0x00, false, out daliResponse, out responseStatus);
                         WriteToDali(0x85, 0x86, 0x00, false, out daliResponse, out responseStatus);
+                        sensorsDisabled = true;
                         if (isAddress == true)
                         {
                             discoveryState = discovery_state.DISCOVERY_START;
@@ -4765,6 +4777,7 @@ namespace DaliSystem
                     }
                     else
                     {
+                        sensorsDisabled = false;
                         this.discoveryState = discovery_state.DISCOVERY_END;
                     }
                     timer1.Interval = 10;

@@ -148,6 +148,22 @@ namespace DaliSystem.Tests
         }
 
         [Fact]
+        public void CancellingTheFullLoadEnablesTheSensorsAgain()
+        {
+            Bus bus = Bus.CreateDefault(new Random(8));
+            InputDevice sensor = bus.Devices.First(d => d.IsSensor);
+            using (Form_Main main = TestHelper.NewMain())
+            using (TestHelper.Connect(main, bus))
+            using (TestHelper.AnswerMessages(() => Form_MessageBox.btnYes))
+            {
+                Range("0-63");
+                TestHelper.When(() => sensor.Registers[0x88] == 0, () => TestHelper.Get<Button>(Application.OpenForms.OfType<Form_Load>().First(), "buttonX1").PerformClick());
+                TestHelper.Click(main, "loadToolStripMenuItem");
+                Assert.Equal(new byte[] { 3, 0 }, bus.Devices.Where(d => d.IsSensor).Select(d => d.Registers[0x88]));
+            }
+        }
+
+        [Fact]
         public void FullLoadClosesAtOnceWithoutALink()
         {
             using (Form_Main main = TestHelper.NewMain())
