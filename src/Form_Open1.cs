@@ -105,6 +105,8 @@ namespace DaliSystem
             int OldAddressHigh = 0;
             int OldAddressMiddle = 0;
             int OldAddressLow = 0;
+            int newBytesRead = 0;
+            int oldBytesRead = 0;
             // All six random-address bytes must be read while both devices can still be reached by
             // short address. Once the short addresses are deleted below, the random address is the
             // only way left to select each device. Each query is tried up to three times, and only
@@ -120,6 +122,7 @@ namespace DaliSystem
                 {
                     flag1 = true;
                     NewAddressHigh = response;
+                    newBytesRead++;
                     break;
                 }
                 else
@@ -133,6 +136,7 @@ namespace DaliSystem
                 {
                     flag1 = true;
                     NewAddressMiddle = response;
+                    newBytesRead++;
                     break;
                 }
                 else
@@ -146,6 +150,7 @@ namespace DaliSystem
                 {
                     flag1 = true;
                     NewAddressLow = response;
+                    newBytesRead++;
                     break;
                 }
                 else
@@ -159,6 +164,7 @@ namespace DaliSystem
                 {
                     flag1 = true;
                     OldAddressHigh = response;
+                    oldBytesRead++;
                     break;
                 }
                 else
@@ -172,6 +178,7 @@ namespace DaliSystem
                 {
                     flag1 = true;
                     OldAddressMiddle = response;
+                    oldBytesRead++;
                     break;
                 }
                 else
@@ -185,6 +192,7 @@ namespace DaliSystem
                 {
                     flag1 = true;
                     OldAddressLow = response;
+                    oldBytesRead++;
                     break;
                 }
                 else
@@ -193,6 +201,7 @@ namespace DaliSystem
 
             // Nothing is sent to the bus unless flag1 is true. When it is false the method returns
             // false and both devices keep their old addresses.
+            flag1 = oldBytesRead == 3 && (newBytesRead == 3 || !Parameter.daliParameter.daliECG[NewAddress].ADDRESS_ASSIGNED);
             if (flag1)
             {
                 // DTR0 is set to 0xFF and then stored as the short address (0x80), which deletes
@@ -532,6 +541,8 @@ namespace DaliSystem
         {
             byte responseStatus;
             byte response;
+            if (textBox1.Text == "null")
+                return;
             string[] strTemp1 = textBox1.Text.Split('/');
             // Example: address 12 gives selector 0x19.
             byte adr1 = (byte)((Convert.ToInt32(strTemp1[1])) * 2 + 1);
@@ -565,6 +576,9 @@ namespace DaliSystem
                 {
                     if (ChangeAddress(oldAdd, newAdd))
                     {
+                        changeECG((byte)64, newAdd);
+                        changeECG(newAdd, oldAdd);
+                        changeECG(oldAdd, (byte)64);
                         // Keeps Gears matching the bus. The device that held newAdd now sits at
                         // oldAdd, and the current position takes newAdd. Example: Gears {3,5,9} at
                         // position 0 matched to file address 5 becomes {3,3,9} after the loop and
