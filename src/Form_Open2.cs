@@ -185,7 +185,7 @@ namespace DaliSystem
                     }
                 }
             }
-            else if (radioButton2.Checked)
+            else if (radioButton2.Checked && comboBoxEx1.SelectedIndex >= 0 && comboBoxEx2.SelectedIndex >= 0)
             {
                 string[] str1 = this.comboBoxEx1.SelectedItem.ToString().Split('/');
                 string[] str2 = this.comboBoxEx2.SelectedItem.ToString().Split('/');
