@@ -176,7 +176,7 @@ namespace DaliSystem
                     {
                         // Above 64 the extra query must succeed before programming. If it fails,
                         // the run restarts from INITIALISE with Phy_start unchanged.
-                        if (Phy_start > 64)
+                        if (Phy_start > 64 && Type != 2)
                         {
                             WriteToDali(0xFF, 0, 161, true, out response, out response_ok);
                             if (response_ok == 2 && (response == 1))
@@ -278,8 +278,27 @@ namespace DaliSystem
                         }
                         if (free_address != 0)
                         {
-                            Phy_start = free_address; // Found new short address field
-                            discoveryState = discovery_state.DISCOVERY_PROGRAM_SHORT_ADDRESS_1;
+                            if (free_address > 64)
+                            {
+                                WriteToDali(0xFF, 0, 161, true, out response, out response_ok);
+                            }
+                            if (free_address <= 64 || (response_ok == 2 && (response == 1)))
+                            {
+                                Phy_start = free_address; // Found new short address field
+                                discoveryState = discovery_state.DISCOVERY_PROGRAM_SHORT_ADDRESS_1;
+                            }
+                            else
+                            {
+                                if (Parameter.language.Equals("Chinese"))
+                                {
+                                    ShowMessage("确定", "不支持64以上的地址。", "提示信息");
+                                }
+                                else
+                                {
+                                    ShowMessage("Confirm", "The device does not support more than 64 addresses.", "Prompt information");
+                                }
+                                discoveryState = discovery_state.DISCOVERY_INITIALISE;
+                            }
                         }
                         else
                         {
