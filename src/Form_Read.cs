@@ -940,7 +940,7 @@ namespace DaliSystem
                 Thread.Sleep(50);
                 WriteToDali(0xc1, 0x08, false, out byte_L, out responseStatus);//t valum
                 Thread.Sleep(50);
-                WriteToDali((byte)(address * 2 | 0x01), 0xfa, false, out byte_L, out responseStatus);//score valum
+                WriteToDali((byte)(address * 2 | 0x01), 0xfa, true, out byte_L, out responseStatus);//score valum
                 Thread.Sleep(50);
                 if (responseStatus == 2)
                 {
@@ -977,7 +977,7 @@ namespace DaliSystem
                 Thread.Sleep(50);
                 WriteToDali(0xc1, 0x08, false, out byte_L, out responseStatus);//t valum
                 Thread.Sleep(50);
-                WriteToDali((byte)(address * 2 | 0x01), 0xfa, false, out byte_L, out responseStatus);//score valum
+                WriteToDali((byte)(address * 2 | 0x01), 0xfa, true, out byte_L, out responseStatus);//score valum
                 Thread.Sleep(50);
                 if (responseStatus == 2)
                 {
