@@ -921,11 +921,11 @@ namespace DaliSystem
         public Bitmap creatCurtain(bradavan_LCD86_DataType.CurtainItem[] curtainItems, Color BackgroudColor, Color TextColor, bradavan_LCD86_DataType.LANGUAGE language)
         {
             FileStream stream = new FileStream(Parameter.ShutterPath, FileMode.Open);
-            Bitmap image = new Bitmap(stream);
+            Bitmap image = new Bitmap(new Bitmap(stream));
             stream.Close();
 
             stream = new FileStream(Parameter.PushCurtainPath, FileMode.Open);
-            Bitmap image_PushCurtain = new Bitmap(stream);
+            Bitmap image_PushCurtain = new Bitmap(new Bitmap(stream));
             stream.Close();
 
             // This blank bitmap is what gets returned when no item is enabled.
