@@ -79,6 +79,7 @@ namespace DaliSystem
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
 			Application.Run(new Form_Main());
+			GC.KeepAlive(mutex);
 		}
 	}
 	
