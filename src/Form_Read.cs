@@ -56,6 +56,7 @@ namespace DaliSystem
         /// DISCOVERY_READSENSOR_BUILD.
         /// </summary>
         private int sensor = 1;
+        private bool sensorsDisabled = false;
 
         /// <summary>
         /// A read runs a START state that probes every address, a BUILD state that rebuilds the
@@ -218,6 +219,14 @@ namespace DaliSystem
         }
         private void buttonX1_Click(object sender, System.EventArgs e)
         {
+            if (sensorsDisabled)
+            {
+                if (discoveryState != discovery_state.DISCOVERY_ENABLESENSOR)
+                {
+                    discoveryState = discovery_state.DISCOVERY_ENABLESENSOR_START;
+                }
+                return;
+            }
             // END is set before Close, so a tick that still fires finishes the run through
             // DISCOVERY_END instead of sending more bus frames.
             discoveryState = discovery_state.DISCOVERY_END;
@@ -3938,6 +3947,7 @@ namespace DaliSystem
                             WriteToDali(131, 134, 0x00, false, out DaliResponse, out ResponseStatus);
                             WriteToDali(132, 134, 0x00, false, out DaliResponse, out ResponseStatus);
                             WriteToDali(133, 134, 0x00, false, out DaliResponse, out ResponseStatus);
+                            sensorsDisabled = true;
                             // Same dispatch as Form_Read_Load, except that an empty AddressList
                             // goes to ENABLESENSOR_START instead of END, so the sensors are still
                             // written back.
@@ -4033,6 +4043,7 @@ namespace DaliSystem
                         }
                         else
                         {
+                            sensorsDisabled = false;
                             discoveryState = discovery_state.DISCOVERY_END;
                         }
                         timer1.Interval = 10;

@@ -84,6 +84,20 @@ namespace DaliSystem.Tests
         }
 
         [Fact]
+        public void CancellingAReadEnablesTheSensorsAgain()
+        {
+            Bus bus = Bus.CreateDefault(new Random(2));
+            InputDevice sensor = bus.Devices.First(d => d.IsSensor);
+            using (Form_Main main = TestHelper.NewMain())
+            using (TestHelper.Connect(main, bus))
+            {
+                TestHelper.When(() => sensor.Registers[0x88] == 0, () => TestHelper.Get<Button>(Application.OpenForms.OfType<Form_Read>().First(), "buttonX1").PerformClick());
+                TestHelper.Click(main, "readGearToolStripMenuItem");
+                Assert.Equal(new byte[] { 3, 0 }, bus.Devices.Where(d => d.IsSensor).Select(d => d.Registers[0x88]));
+            }
+        }
+
+        [Fact]
         public void ReadsControllersAndSensors()
         {
             using (Form_Main main = TestHelper.NewMain())
