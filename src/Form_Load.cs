@@ -3261,7 +3261,7 @@ namespace DaliSystem
         {
             try
             {
-                if (Convert.ToDouble(Parameter.daliParameter.daliECG[address].FIRMWARE_VERSION) >= 2.2)
+                if (Convert.ToDouble(Parameter.daliParameter.daliECG[address].FIRMWARE_VERSION, System.Globalization.CultureInfo.InvariantCulture) >= 2.2)
                 {
                     byte data1 = 0x00;
                     byte data2 = 0x00;

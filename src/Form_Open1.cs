@@ -795,7 +795,7 @@ namespace DaliSystem
             int gearShortAddress;
             gearShortAddress = Parameter.daliParameter.daliECG[address].SHORT_ADDRESS;
 
-            if (Parameter.daliParameter.daliECG[address].DEVICE_TYPE == (byte)0x08 && Convert.ToDouble(Parameter.daliParameter.daliECG[address].FIRMWARE_VERSION) >= 2.2)
+            if (Parameter.daliParameter.daliECG[address].DEVICE_TYPE == (byte)0x08 && Convert.ToDouble(Parameter.daliParameter.daliECG[address].FIRMWARE_VERSION, System.Globalization.CultureInfo.InvariantCulture) >= 2.2)
             {
                 try
                 {

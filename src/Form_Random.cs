@@ -1417,7 +1417,7 @@ namespace DaliSystem
         {
             try
             {
-                if (Convert.ToDouble(Parameter.daliParameter.daliECG[address].FIRMWARE_VERSION) >= 2.2)
+                if (Convert.ToDouble(Parameter.daliParameter.daliECG[address].FIRMWARE_VERSION, System.Globalization.CultureInfo.InvariantCulture) >= 2.2)
                 {
                     bool write_result = false;
                     byte response = 0;

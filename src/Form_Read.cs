@@ -835,7 +835,7 @@ namespace DaliSystem
         {
             try
             {
-                if (Convert.ToDouble(Parameter.daliParameter.daliECG[address].FIRMWARE_VERSION) >= 2.2)
+                if (Convert.ToDouble(Parameter.daliParameter.daliECG[address].FIRMWARE_VERSION, System.Globalization.CultureInfo.InvariantCulture) >= 2.2)
                 {
                     byte byte_L;
                     byte responseStatus;
