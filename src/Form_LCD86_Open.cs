@@ -314,7 +314,7 @@ namespace DaliSystem
             {  //响应状态不等于MSG得到的数据无效
 
                 if (responseStatus != 1 &&
-                        responseStatus != 2 &&
+                        responseStatus != DALI_Handle.RESPONSE_YES &&
                             responseStatus != 3 )
                 {
                     response = 0;

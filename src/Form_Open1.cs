@@ -62,7 +62,7 @@ namespace DaliSystem
                 {
                     // Check response meets criteria.
 
-                    if ((responseStatus == 2 || responseStatus == 3))
+                    if ((responseStatus == DALI_Handle.RESPONSE_YES || responseStatus == 3))
                     {
 
                     }
@@ -118,7 +118,7 @@ namespace DaliSystem
                 // address. For example, the bytes 0x12, 0xAB and 0x34 make the random address
                 // 0x12AB34.
                 WriteToDali((byte)(NewAddress * 2 + 1), 0xc2, true, out response, out responseStatus);
-                if (responseStatus == 2)
+                if (responseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     flag1 = true;
                     NewAddressHigh = response;
@@ -132,7 +132,7 @@ namespace DaliSystem
             {
 
                 WriteToDali((byte)(NewAddress * 2 + 1), 0xc3, true, out response, out responseStatus);
-                if (responseStatus == 2)
+                if (responseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     flag1 = true;
                     NewAddressMiddle = response;
@@ -146,7 +146,7 @@ namespace DaliSystem
             {
 
                 WriteToDali((byte)(NewAddress * 2 + 1), 0xc4, true, out response, out responseStatus);
-                if (responseStatus == 2)
+                if (responseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     flag1 = true;
                     NewAddressLow = response;
@@ -160,7 +160,7 @@ namespace DaliSystem
             {
 
                 WriteToDali((byte)(OldAddress * 2 + 1), 0xc2, true, out response, out responseStatus);
-                if (responseStatus == 2)
+                if (responseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     flag1 = true;
                     OldAddressHigh = response;
@@ -174,7 +174,7 @@ namespace DaliSystem
             {
 
                 WriteToDali((byte)(OldAddress * 2 + 1), 0xc3, true, out response, out responseStatus);
-                if (responseStatus == 2)
+                if (responseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     flag1 = true;
                     OldAddressMiddle = response;
@@ -188,7 +188,7 @@ namespace DaliSystem
             {
 
                 WriteToDali((byte)(OldAddress * 2 + 1), 0xc4, true, out response, out responseStatus);
-                if (responseStatus == 2)
+                if (responseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     flag1 = true;
                     OldAddressLow = response;
@@ -266,7 +266,7 @@ namespace DaliSystem
                     WriteToDali((byte)(NewAddress * 2 + 1), 0x91, true, out response, out responseStatus);
                     // With no second device, only the moved device is checked, and OldAddress is
                     // marked unassigned because nothing is left there.
-                    if(responseStatus==2 && response==0xFF)
+                    if(responseStatus == DALI_Handle.RESPONSE_YES && response==0xFF)
                     {
                         flag = true;
 

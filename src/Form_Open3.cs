@@ -64,13 +64,13 @@ namespace DaliSystem
         {
             byte status;
             byte response = WriteToDali(0, 5, true, out status);
-            answers = status == 2 && response == 1 ? answers + 1 : 0;
+            answers = status == DALI_Handle.RESPONSE_YES && response == 1 ? answers + 1 : 0;
             if (answers < 2)
             {
                 return;
             }
             timer1.Enabled = false;
-            if (address > 64 && (WriteToDali(0, 161, true, out status) != 1 || status != 2))
+            if (address > 64 && (WriteToDali(0, 161, true, out status) != 1 || status != DALI_Handle.RESPONSE_YES))
             {
                 listBox1.Items.Add("The device does not support more than 64 addresses.");
                 Finish();
@@ -78,12 +78,12 @@ namespace DaliSystem
             }
             WriteToDali(34, (byte)address, false, out status);
             WriteToDali(34, (byte)address, false, out status);
-            if (WriteToDali(0, 5, true, out status) == address && status == 2)
+            if (WriteToDali(0, 5, true, out status) == address && status == DALI_Handle.RESPONSE_YES)
             {
                 byte type;
                 ToDali.Write((byte)address, 0, 6, true, out type, out status);
                 Parameter.daliParameter.daliMC[address].ADDRESS_ASSIGNED = true;
-                if (status == 2)
+                if (status == DALI_Handle.RESPONSE_YES)
                 {
                     Parameter.daliParameter.daliMC[address].DEVICE_TYPE = type;
                 }

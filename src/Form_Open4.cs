@@ -128,7 +128,7 @@ namespace DaliSystem
                 {
                     listBox1.Items.Add("    Receive:" + responseStatus.ToString("X2") + "," + response.ToString("X2"));
                     listBox1.SelectedIndex = listBox1.Items.Count - 1;
-                    if (responseStatus != 1 && responseStatus != 2 && responseStatus != 3)
+                    if (responseStatus != 1 && responseStatus != DALI_Handle.RESPONSE_YES && responseStatus != 3)
                     {
                         response = 0;
                         responseStatus = 0;

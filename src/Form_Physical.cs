@@ -152,7 +152,7 @@ namespace DaliSystem
                     // Once it has passed, the run ends through STOP.
                     if (stopWatch.ElapsedMilliseconds < 900000)
                     {
-                        if (response_ok == 2 && (response == 1))
+                        if (response_ok == DALI_Handle.RESPONSE_YES && (response == 1))
                         {
                             discoveryState = discovery_state.DISCOVERY_SEARCH_2;
                         }
@@ -172,14 +172,14 @@ namespace DaliSystem
                     // answers in a row with status 2 and value 1. Any Type other than 1 or 2
                     // leaves the state at SEARCH_2, so the query repeats.
                     WriteToDali(0xFF, 0, 5, true, out response, out response_ok);
-                    if (response_ok == 2 && (response == 1))
+                    if (response_ok == DALI_Handle.RESPONSE_YES && (response == 1))
                     {
                         // Above 64 the extra query must succeed before programming. If it fails,
                         // the run restarts from INITIALISE with Phy_start unchanged.
                         if (Phy_start > 64 && Type != 2)
                         {
                             WriteToDali(0xFF, 0, 161, true, out response, out response_ok);
-                            if (response_ok == 2 && (response == 1))
+                            if (response_ok == DALI_Handle.RESPONSE_YES && (response == 1))
                             {
                                 if (Type == 1)
                                 {
@@ -237,10 +237,10 @@ namespace DaliSystem
                         if (Parameter.daliParameter.daliMC[i].ADDRESS_ASSIGNED == true)
                         {   // only try to use short addresses that have previously been recorded in the database
                             WriteToDali(0xFF, 36, (byte)i, true, out response, out response_ok);
-                            if (response == 1 && response_ok == 2)
+                            if (response == 1 && response_ok == DALI_Handle.RESPONSE_YES)
                             {
                                 WriteToDali(0xFF, 36, (byte)i, true, out response, out response_ok);
-                                if (response == 1 && response_ok == 2)
+                                if (response == 1 && response_ok == DALI_Handle.RESPONSE_YES)
                                 {
                                     Register_param = true;
                                     if (Parameter.language.Equals("Chinese"))
@@ -282,7 +282,7 @@ namespace DaliSystem
                             {
                                 WriteToDali(0xFF, 0, 161, true, out response, out response_ok);
                             }
-                            if (free_address <= 64 || (response_ok == 2 && (response == 1)))
+                            if (free_address <= 64 || (response_ok == DALI_Handle.RESPONSE_YES && (response == 1)))
                             {
                                 Phy_start = free_address; // Found new short address field
                                 discoveryState = discovery_state.DISCOVERY_PROGRAM_SHORT_ADDRESS_1;
@@ -311,7 +311,7 @@ namespace DaliSystem
                     WriteToDali(0xFF, 0, 5, true, out response, out response_ok);
                     // The device must now answer with the address just written. Otherwise the
                     // search restarts.
-                    if (response_ok == 2 && (response == Phy_start))
+                    if (response_ok == DALI_Handle.RESPONSE_YES && (response == Phy_start))
                     {
                         if (Parameter.language.Equals("Chinese"))
                         {
@@ -338,7 +338,7 @@ namespace DaliSystem
                     Parameter.daliParameter.daliMC[Phy_start].ADDRESS_ASSIGNED = true;
                     WriteToDali((byte)Phy_start, 00, 06, true, out response, out response_ok);
                     // If the read fails, DEVICE_TYPE keeps whatever value the slot already held.
-                    if (response_ok == 2)
+                    if (response_ok == DALI_Handle.RESPONSE_YES)
                     {
                         Parameter.daliParameter.daliMC[Phy_start].DEVICE_TYPE = response;
                     }
@@ -380,7 +380,7 @@ namespace DaliSystem
                         {   // # MC = 112 in the database
                             Parameter.daliParameter.daliMC[i].ADDRESS_ASSIGNED = false;
                             WriteToDali((byte)i, 36, (byte)i, true, out response, out response_ok);
-                            if (response_ok == 2 && response == 1)
+                            if (response_ok == DALI_Handle.RESPONSE_YES && response == 1)
                             {
                                 Parameter.daliParameter.daliMC[i].ADDRESS_ASSIGNED = true;
                             }
@@ -432,7 +432,7 @@ namespace DaliSystem
             {
                 listBox1.Items.Add("    Receive:" + responseStatus.ToString("X2") + "," + response.ToString("X2"));
                 listBox1.SelectedIndex = listBox1.Items.Count - 1;
-                if (responseStatus != 1 && responseStatus != 2 && responseStatus != 3)
+                if (responseStatus != 1 && responseStatus != DALI_Handle.RESPONSE_YES && responseStatus != 3)
                 {
                     response = 0;
                     responseStatus = 0;

@@ -120,7 +120,7 @@ namespace DaliSystem
             {
                 listBox1.Items.Add("    Receive:" + responseStatus.ToString("X2") + "," + response.ToString("X2"));
                 listBox1.SelectedIndex = listBox1.Items.Count - 1;
-                if ((responseStatus != 2) && (responseStatus != 3))
+                if ((responseStatus != DALI_Handle.RESPONSE_YES) && (responseStatus != 3))
                 {
                     response = 0;
                     responseStatus = 0;
@@ -1102,7 +1102,7 @@ namespace DaliSystem
             for (int k = 0; k < 3; k++)
             {
                 write_result = WriteToDali(cmd, 154, true, out response, out responseStatus, out write_result);
-                if (responseStatus == 0x02)
+                if (responseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     Parameter.daliParameter.daliECG[address].PHYSICAL_MIN_LEVER = response;
                     Parameter.GearparameterRead[address, 2] = true;
@@ -1113,7 +1113,7 @@ namespace DaliSystem
             for (int k = 0; k < 3; k++)
             {
                 write_result = WriteToDali(cmd, 153, true, out response, out responseStatus, out write_result);
-                if (responseStatus == 0x02)
+                if (responseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     Parameter.daliParameter.daliECG[address].DEVICE_TYPE = response;
                     Parameter.GearparameterRead[address, 3] = true;
@@ -1124,7 +1124,7 @@ namespace DaliSystem
             for (int k = 0; k < 3; k++)
             {
                 write_result = WriteToDali(cmd, 151, true, out response, out responseStatus, out write_result);
-                if (responseStatus == 0x02)
+                if (responseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     Parameter.daliParameter.daliECG[address].DEVICE_VERSION = response;
                     Parameter.GearparameterRead[address, 4] = true;
@@ -1135,7 +1135,7 @@ namespace DaliSystem
             for (int k = 0; k < 3; k++)
             {
                 write_result = WriteToDali(cmd, 152, true, out response, out responseStatus, out write_result);
-                if (responseStatus == 0x02)
+                if (responseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     Parameter.daliParameter.daliECG[address].DTR = response;
                     Parameter.GearparameterRead[address, 5] = true;
@@ -1146,7 +1146,7 @@ namespace DaliSystem
             for (int k = 0; k < 3; k++)
             {
                 write_result = WriteToDali(cmd, 194, true, out response, out responseStatus, out write_result);
-                if (responseStatus == 0x02)
+                if (responseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     sV1 = response.ToString("X2");
                     Parameter.GearparameterRead[address, 6] = true;
@@ -1160,7 +1160,7 @@ namespace DaliSystem
             for (int k = 0; k < 3; k++)
             {
                 write_result = WriteToDali(cmd, 195, true, out response, out responseStatus, out write_result);
-                if (responseStatus == 0x02)
+                if (responseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     sV2 = response.ToString("X2");
                     Parameter.GearparameterRead[address, 6] = true;
@@ -1174,7 +1174,7 @@ namespace DaliSystem
             for (int k = 0; k < 3; k++)
             {
                 write_result = WriteToDali(cmd, 196, true, out response, out responseStatus, out write_result);
-                if (responseStatus == 0x02)
+                if (responseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     sV3 = response.ToString("X2");
                     Parameter.GearparameterRead[address, 6] = true;
@@ -1192,7 +1192,7 @@ namespace DaliSystem
             for (int k = 0; k < 3; k++)
             {
                 write_result = WriteToDali(cmd, 0xA3, true, out response, out responseStatus, out write_result);
-                if (responseStatus == 0x02)
+                if (responseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     Parameter.daliParameter.daliECG[address].POWER_ON_LEVER = response;
                     Parameter.GearparameterRead[address, 7] = true;
@@ -1203,7 +1203,7 @@ namespace DaliSystem
             for (int k = 0; k < 3; k++)
             {
                 write_result = WriteToDali(cmd, 0xA4, true, out response, out responseStatus, out write_result);
-                if (responseStatus == 0x02)
+                if (responseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     Parameter.daliParameter.daliECG[address].SYS_FAILURE_LEVEL = response;
                     Parameter.GearparameterRead[address, 8] = true;
@@ -1214,7 +1214,7 @@ namespace DaliSystem
             for (int k = 0; k < 3; k++)
             {
                 write_result = WriteToDali(cmd, 0xA1, true, out response, out responseStatus, out write_result);
-                if (responseStatus == 0x02)
+                if (responseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     // For type 20 the answer is kept as RunningTime. This relies on the type query
                     // above running first.
@@ -1230,7 +1230,7 @@ namespace DaliSystem
             for (int k = 0; k < 3; k++)
             {
                 write_result = WriteToDali(cmd, 0xA2, true, out response, out responseStatus, out write_result);
-                if (responseStatus == 0x02)
+                if (responseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     Parameter.daliParameter.daliECG[address].MIN_LEVEL = response;
                     Parameter.GearparameterRead[address, 10] = true;
@@ -1241,7 +1241,7 @@ namespace DaliSystem
             for (int k = 0; k < 3; k++)
             {
                 write_result = WriteToDali(cmd, 0xA5, true, out response, out responseStatus, out write_result);
-                if (responseStatus == 0x02)
+                if (responseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     if (Parameter.daliParameter.daliECG[address].DEVICE_TYPE != 20)
                     {
@@ -1266,7 +1266,7 @@ namespace DaliSystem
                 write_result = WriteToDali(0xA3, 0x09, false, out response, out responseStatus, out write_result);
                 write_result = WriteToDali(0xC3, 0x00, false, out response, out responseStatus, out write_result);
                 write_result = WriteToDali(cmd, 0xC5, true, out response1, out responseStatus, out write_result);
-                if (responseStatus == 0x02)
+                if (responseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     Parameter.GearparameterRead[address, 13] = true;
                     break;
@@ -1281,7 +1281,7 @@ namespace DaliSystem
                 write_result = WriteToDali(0xA3, 10, false, out response, out responseStatus, out write_result);
                 write_result = WriteToDali(0xC3, 0x00, false, out response, out responseStatus, out write_result);
                 write_result = WriteToDali(cmd, 0xC5, true, out response2, out responseStatus, out write_result);
-                if (responseStatus == 0x02)
+                if (responseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     Parameter.GearparameterRead[address, 13] = true;
                     break;
@@ -1401,7 +1401,7 @@ namespace DaliSystem
             cmd = (byte)((address << 1) | 0x01);
             WriteToDali(0xC1, (byte)6, false, out response, out responseStatus, out write_result);
             WriteToDali(cmd, 0xEE, true, out response, out responseStatus, out write_result);
-            if (responseStatus == 0x02)
+            if (responseStatus == DALI_Handle.RESPONSE_YES)
             {
                 Parameter.daliParameter.ECG_Special[address].Curve = response;
             }
@@ -1434,7 +1434,7 @@ namespace DaliSystem
                     WriteToDali((byte)((address << 1) | 0x01), 0x98, true, out response, out responseStatus, out write_result);
                     Thread.Sleep(50);
                     
-                    if (responseStatus == 0x02)
+                    if (responseStatus == DALI_Handle.RESPONSE_YES)
                     {
                         Xa = response;
                         WriteToDali((byte)((address << 1) | 0x01), 0x9c, true, out response, out responseStatus, out write_result);
@@ -1462,7 +1462,7 @@ namespace DaliSystem
                     Thread.Sleep(50);
                     WriteToDali((byte)((address << 1) | 0x01), 0x98, true, out response, out responseStatus, out write_result);
                     Thread.Sleep(50);
-                    if (responseStatus == 0x02)
+                    if (responseStatus == DALI_Handle.RESPONSE_YES)
                     {
                         Ya = response;
                         WriteToDali((byte)((address << 1) | 0x01), 0x9c, true, out response, out responseStatus, out write_result);

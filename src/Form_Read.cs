@@ -255,7 +255,7 @@ namespace DaliSystem
                     this.listBox1.SelectedIndex = this.listBox1.Items.Count - 1;
                     // The status is only checked when a reply was asked for. A plain command that
                     // writes successfully passes its status through unchanged.
-                    if (responseStatus != 2 && responseStatus != 3)
+                    if (responseStatus != DALI_Handle.RESPONSE_YES && responseStatus != 3)
                     {
                         response = 0;
                         responseStatus = 0;
@@ -271,7 +271,7 @@ namespace DaliSystem
                 this.listBox1.SelectedIndex = this.listBox1.Items.Count - 1;
                 // A failed write whose status is still 2 or 3 keeps its reply and status, and
                 // callers that test only the status still accept it.
-                if (responseStatus != 2 && responseStatus != 3)
+                if (responseStatus != DALI_Handle.RESPONSE_YES && responseStatus != 3)
                 {
                     response = 0;
                     responseStatus = 0;
@@ -300,7 +300,7 @@ namespace DaliSystem
                     this.listBox1.SelectedIndex = this.listBox1.Items.Count - 1;
                     // Unlike the two-byte form, a successful query here also accepts status 1; the
                     // failure branch below still keeps only 2 and 3.
-                    if (responseStatus != 1 && responseStatus != 2 && responseStatus != 3)
+                    if (responseStatus != 1 && responseStatus != DALI_Handle.RESPONSE_YES && responseStatus != 3)
                     {
                         response = 0;
                         responseStatus = 0;
@@ -314,7 +314,7 @@ namespace DaliSystem
                 this.listBox1.SelectedIndex = this.listBox1.Items.Count - 1;
                 this.listBox1.Items.Add("    Receive Error:" + responseStatus.ToString("X2") + "," + response.ToString("X2"));
                 this.listBox1.SelectedIndex = this.listBox1.Items.Count - 1;
-                if (responseStatus != 2 && responseStatus != 3)
+                if (responseStatus != DALI_Handle.RESPONSE_YES && responseStatus != 3)
                 {
                     response = 0;
                     responseStatus = 0;
@@ -426,7 +426,7 @@ namespace DaliSystem
                 // Each query below is tried up to three times, and only status 2 counts as an
                 // answer. After the last failure the cell shows N/A and the flag stays false.
                 WriteToDali(DaliAddress, 154, true, out DaliResponse, out ResponseStatus);
-                if (ResponseStatus == 2)
+                if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     Parameter.daliParameter.daliECG[address].PHYSICAL_MIN_LEVER = DaliResponse;
                     frmParent.dgvX_Connected.Rows[gear].Cells[2].Value = DaliResponse;
@@ -443,7 +443,7 @@ namespace DaliSystem
             for (int i = 0; i < 3; i++)
             {
                 WriteToDali(DaliAddress, 153, true, out DaliResponse, out ResponseStatus);
-                if (ResponseStatus == 2)
+                if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     Parameter.daliParameter.daliECG[address].DEVICE_TYPE = DaliResponse;
                     frmParent.dgvX_Connected.Rows[gear].Cells[3].Value =Output.getDaliGearTypeString( DaliResponse);
@@ -461,7 +461,7 @@ namespace DaliSystem
             for (int i = 0; i < 3; i++)
             {
                 WriteToDali(DaliAddress, 151, true, out DaliResponse, out ResponseStatus);
-                if (ResponseStatus == 2)
+                if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     Parameter.daliParameter.daliECG[address].DEVICE_VERSION = DaliResponse;
                     frmParent.dgvX_Connected.Rows[gear].Cells[4].Value = DaliResponse;
@@ -480,7 +480,7 @@ namespace DaliSystem
             for (int i = 0; i < 3; i++)
             {
                 WriteToDali(DaliAddress, 152, true, out DaliResponse, out ResponseStatus);
-                if (ResponseStatus == 2)
+                if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     Parameter.daliParameter.daliECG[address].DTR = DaliResponse;
                     frmParent.dgvX_Connected.Rows[gear].Cells[6].Value = DaliResponse;
@@ -502,7 +502,7 @@ namespace DaliSystem
                 // "12AB05", and a byte that never answers shows as "??". Flag 6 is only ever set
                 // true here, so one answering byte is enough to set it.
                 WriteToDali(DaliAddress, 0xc2, true, out ran1, out ResponseStatus);
-                if (ResponseStatus == 2)
+                if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     RandomAddress_3 = ran1.ToString("X2");
                     Parameter.GearparameterRead[address, 6] = true;
@@ -516,7 +516,7 @@ namespace DaliSystem
             for (int i = 0; i < 3; i++)
             {
                 WriteToDali(DaliAddress, 0xc3, true, out ran2, out ResponseStatus);
-                if (ResponseStatus == 2)
+                if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     RandomAddress_2 = ran2.ToString("X2");
                     Parameter.GearparameterRead[address, 6] = true;
@@ -530,7 +530,7 @@ namespace DaliSystem
             for (int i = 0; i < 3; i++)
             {
                 WriteToDali(DaliAddress, 0xc4, true, out ran3, out ResponseStatus);
-                if (ResponseStatus == 2)
+                if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     RandomAddress_1 = ran3.ToString("X2");
                     Parameter.GearparameterRead[address, 6] = true;
@@ -549,7 +549,7 @@ namespace DaliSystem
             for (int i = 0; i < 3; i++)
             {
                 WriteToDali(DaliAddress, 163, true, out DaliResponse, out ResponseStatus);
-                if (ResponseStatus == 2)
+                if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     Parameter.daliParameter.daliECG[address].POWER_ON_LEVER = DaliResponse;
                     frmParent.dgvX_Connected.Rows[gear].Cells[8].Value = DaliResponse;
@@ -567,7 +567,7 @@ namespace DaliSystem
             for (int i = 0; i < 3; i++)
             {
                 WriteToDali(DaliAddress, 164, true, out DaliResponse, out ResponseStatus);
-                if (ResponseStatus == 2)
+                if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     Parameter.daliParameter.daliECG[address].SYS_FAILURE_LEVEL = DaliResponse;
                     frmParent.dgvX_Connected.Rows[gear].Cells[9].Value = DaliResponse;
@@ -589,7 +589,7 @@ namespace DaliSystem
                 // are not filled; Build_Connect shows N/A there for that type. DEVICE_TYPE must
                 // therefore be read before these three queries.
                 WriteToDali(DaliAddress, 161, true, out DaliResponse, out ResponseStatus);
-                if (ResponseStatus == 2)
+                if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     if (Parameter.daliParameter.daliECG[address].DEVICE_TYPE != 0x14)
                     {
@@ -614,7 +614,7 @@ namespace DaliSystem
             for (int i = 0; i < 3; i++)
             {
                 WriteToDali(DaliAddress, 162, true, out DaliResponse, out ResponseStatus);
-                if (ResponseStatus == 2)
+                if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     if (Parameter.daliParameter.daliECG[address].DEVICE_TYPE != 0x14)
                     {
@@ -639,7 +639,7 @@ namespace DaliSystem
             for (int i = 0; i < 3; i++)
             {
                 WriteToDali(DaliAddress, 165, true, out DaliResponse, out ResponseStatus);
-                if (ResponseStatus == 2)
+                if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     if (Parameter.daliParameter.daliECG[address].DEVICE_TYPE != 0x14)
                     {
@@ -678,7 +678,7 @@ namespace DaliSystem
                 WriteToDali((byte)0xa3, 9, false, out DaliResponse, out ResponseStatus);
                 WriteToDali(0xc3, 0, false, out DaliResponse, out ResponseStatus);
                 WriteToDali(DaliAddress, 0xc5, true, out FW1, out ResponseStatus);
-                if (ResponseStatus == 2)
+                if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     Parameter.GearparameterRead[address, 13] = true;
                     break;
@@ -697,7 +697,7 @@ namespace DaliSystem
                 WriteToDali((byte)0xa3, 10, false, out DaliResponse, out ResponseStatus);
                 WriteToDali(0xc3, 0, false, out DaliResponse, out ResponseStatus);
                 WriteToDali(DaliAddress, 0xc5, true, out FW2, out ResponseStatus);
-                if (ResponseStatus == 2)
+                if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     Parameter.GearparameterRead[address, 13] = true;
                     break;
@@ -825,7 +825,7 @@ namespace DaliSystem
             // value.
             WriteToDali(0xc1, 0x06, false, out DaliResponse, out ResponseStatus);
             WriteToDali(DaliAddress, 0xee, true, out DaliResponse, out ResponseStatus);
-            if (ResponseStatus == 0x02)
+            if (ResponseStatus == DALI_Handle.RESPONSE_YES)
             {
                 Parameter.daliParameter.ECG_Special[address].Curve = DaliResponse;
             }
@@ -860,7 +860,7 @@ namespace DaliSystem
                     // The high byte is only asked for when the low byte answered with status 2.
                     WriteToDali((byte)(address * 2 | 0x01), 0x98, true, out byte_L, out responseStatus);//byte_L
                     Thread.Sleep(50);
-                    if (responseStatus == 2)
+                    if (responseStatus == DALI_Handle.RESPONSE_YES)
                     {
                         byte byte_L_temp = byte_L;
                         WriteToDali((byte)(address * 2 | 0x01), 0x9c, true, out byte_L, out responseStatus);//byte_H
@@ -901,7 +901,7 @@ namespace DaliSystem
                     Thread.Sleep(50);
                     WriteToDali((byte)(address * 2 | 0x01), 0x98, true, out byte_L, out responseStatus);//byte_L
                     Thread.Sleep(50);
-                    if (responseStatus == 2)
+                    if (responseStatus == DALI_Handle.RESPONSE_YES)
                     {
                         byte byte_L_temp = byte_L;
                         WriteToDali((byte)(address * 2 | 0x01), 0x9c, true, out byte_L, out responseStatus);//byte_H
@@ -951,7 +951,7 @@ namespace DaliSystem
                 Thread.Sleep(50);
                 WriteToDali((byte)(address * 2 | 0x01), 0xfa, true, out byte_L, out responseStatus);//score valum
                 Thread.Sleep(50);
-                if (responseStatus == 2)
+                if (responseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     byte byte_L_temp = byte_L;
                     WriteToDali((byte)(address * 2 | 0x01), 0x98, true, out byte_L, out responseStatus);
@@ -988,7 +988,7 @@ namespace DaliSystem
                 Thread.Sleep(50);
                 WriteToDali((byte)(address * 2 | 0x01), 0xfa, true, out byte_L, out responseStatus);//score valum
                 Thread.Sleep(50);
-                if (responseStatus == 2)
+                if (responseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     byte byte_L_temp = byte_L;
                     WriteToDali((byte)(address * 2 | 0x01), 0x98, true, out byte_L, out responseStatus);
@@ -1066,7 +1066,7 @@ namespace DaliSystem
 
             //get group
             WriteToDali(DaliAddress, 0xc0, true, out DaliResponse, out ResponseStatus);
-            if (ResponseStatus == 2)
+            if (ResponseStatus == DALI_Handle.RESPONSE_YES)
             {
                 String strTmp;   
                 // The byte is written as binary digits, parsed as a decimal number and padded back
@@ -1093,7 +1093,7 @@ namespace DaliSystem
                 Parameter.groupRead[address, 0] = true;
             }
             WriteToDali(DaliAddress, 0xc1, true, out DaliResponse, out ResponseStatus);
-            if (ResponseStatus == 2)
+            if (ResponseStatus == DALI_Handle.RESPONSE_YES)
             {
                 String strTmp;
                 int intTmp = DaliResponse;
@@ -1235,7 +1235,7 @@ namespace DaliSystem
                 int sceneNum_Table = sceneNum + 2;
                 byte sceneNum_temp = (byte)((byte)sceneNum | 0xb0);
                 WriteToDali(DaliAddress, sceneNum_temp, true, out DaliResponse, out ResponseStatus);
-                if (ResponseStatus == 2)
+                if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     // 255 means the device is not part of this scene and is shown as MASK in both
                     // display modes.
@@ -1305,7 +1305,7 @@ namespace DaliSystem
                     WriteToDali(0xc1, 0x08, false, out DaliResponse, out ResponseStatus);
                     WriteToDali(DaliAddress, 0xfa, true, out DaliResponse, out ResponseStatus);
                     WriteToDali(DaliAddress, 0x98, true, out DaliResponse, out ResponseStatus);
-                    if (ResponseStatus == 2)
+                    if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                     {
 
                         byte DaliResponse_L = DaliResponse;
@@ -1366,7 +1366,7 @@ namespace DaliSystem
                     WriteToDali(0xa3, 0xe2, false, out DaliResponse, out ResponseStatus);
                     WriteToDali(0xc1, 0x08, false, out DaliResponse, out ResponseStatus);
                     WriteToDali(DaliAddress, 0xfa, true, out DaliResponse, out ResponseStatus);
-                    if (ResponseStatus == 2)
+                    if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                     {
                         byte DaliResponse_H = DaliResponse;
                         WriteToDali(DaliAddress, 0x98, true, out DaliResponse, out ResponseStatus);
@@ -2775,12 +2775,12 @@ namespace DaliSystem
             byte[] DAP = new byte[3];
             int flag = 1;
             WriteToDali(DaliAddress, 0x00, 0x0e, true, out DaliResponse, out ResponseStatus);
-            if (ResponseStatus == 2)
+            if (ResponseStatus == DALI_Handle.RESPONSE_YES)
             {
                 Parameter.daliParameter.daliSensor[address].VERSION = DaliResponse;
             }
             WriteToDali(DaliAddress, 0x00, 136, true, out DaliResponse, out ResponseStatus);
-            if (ResponseStatus == 2)
+            if (ResponseStatus == DALI_Handle.RESPONSE_YES)
             {
                 if (DaliResponse == 0x03)
                 {
@@ -2792,7 +2792,7 @@ namespace DaliSystem
                 }
             }
             WriteToDali(DaliAddress, 0x00, 0x0e, true, out DaliResponse, out ResponseStatus);
-            if (ResponseStatus == 2)
+            if (ResponseStatus == DALI_Handle.RESPONSE_YES)
             {
                 Parameter.daliParameter.daliSensor[address].VERSION = DaliResponse;
             }
@@ -2801,26 +2801,26 @@ namespace DaliSystem
             // still drives the event loops below.
             WriteToDali(DaliAddress, 0x02, 0x06, false, out DaliResponse, out ResponseStatus);
             WriteToDali(DaliAddress, 0x05, 0x00, true, out DaliResponse, out ResponseStatus);
-            if (ResponseStatus == 2)
+            if (ResponseStatus == DALI_Handle.RESPONSE_YES)
             {
                 Parameter.daliParameter.daliSensor[address].ENABLE1 = DaliResponse;
             }
             //*------>
             WriteToDali(DaliAddress, 0x02, 0x06, false, out DaliResponse, out ResponseStatus);
             WriteToDali(DaliAddress, 0x05, 0x01, true, out DaliResponse, out ResponseStatus);
-            if (ResponseStatus == 2)
+            if (ResponseStatus == DALI_Handle.RESPONSE_YES)
             {
                 Parameter.daliParameter.daliSensor[address].ENABLE2 = DaliResponse;
             }
             WriteToDali(DaliAddress, 0x02, 0x07, false, out DaliResponse, out ResponseStatus);
             WriteToDali(DaliAddress, 0x05, 0x00, true, out DaliResponse, out ResponseStatus);
-            if (ResponseStatus == 2)
+            if (ResponseStatus == DALI_Handle.RESPONSE_YES)
             {
                 Parameter.daliParameter.daliSensor[address].MASK1 = DaliResponse;
             }
             WriteToDali(DaliAddress, 0x02, 0x07, false, out DaliResponse, out ResponseStatus);
             WriteToDali(DaliAddress, 0x05, 0x01, true, out DaliResponse, out ResponseStatus);
-            if (ResponseStatus == 2)
+            if (ResponseStatus == DALI_Handle.RESPONSE_YES)
             {
                 Parameter.daliParameter.daliSensor[address].MASK2 = DaliResponse;
             }
@@ -2837,7 +2837,7 @@ namespace DaliSystem
                 Parameter.SensorparameterRead[address, j] = true;
                 WriteToDali(DaliAddress, 0x02, 0x08, false, out DaliResponse, out ResponseStatus);
                 WriteToDali(DaliAddress, 0x05, (byte)j, true, out DaliResponse, out ResponseStatus);
-                if (ResponseStatus == 2)
+                if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     target_1 = new int[2];
                     target_1 = Output.getSensorTarget(DaliResponse);
@@ -2850,7 +2850,7 @@ namespace DaliSystem
                     //a
                     WriteToDali(DaliAddress, 0x02, 0x00, false, out DaliResponse, out ResponseStatus);
                     WriteToDali(DaliAddress, 0x05, (byte)j, true, out DaliResponse, out ResponseStatus);
-                    if (ResponseStatus == 2)
+                    if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                     {
                         int[] target_2 = {  - 1  ,  - 1  , 1  };
                         target_2 = Output.getSensorTarget(DaliResponse);
@@ -2860,7 +2860,7 @@ namespace DaliSystem
                     }
                     WriteToDali(DaliAddress, 0x02, 0x01, false, out DaliResponse, out ResponseStatus);
                     WriteToDali(DaliAddress, 0x05, (byte)j, true, out DaliResponse, out ResponseStatus);
-                    if (ResponseStatus == 2)
+                    if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                     {
                         command[0] = Output.getSensorCommand(DaliResponse, flag);
                         if (flag == 0)
@@ -2871,7 +2871,7 @@ namespace DaliSystem
                     //b
                     WriteToDali(DaliAddress, 0x02, 0x03, false, out DaliResponse, out ResponseStatus);
                     WriteToDali(DaliAddress, 0x05, (byte)j, true, out DaliResponse, out ResponseStatus);
-                    if (ResponseStatus == 2)
+                    if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                     {
                         command[1] = Output.getSensorCommand(DaliResponse, flag);
                         if (flag == 0)
@@ -2882,7 +2882,7 @@ namespace DaliSystem
                     //c
                     WriteToDali(DaliAddress, 0x02, 0x05, false, out DaliResponse, out ResponseStatus);
                     WriteToDali(DaliAddress, 0x05, (byte)j, true, out DaliResponse, out ResponseStatus);
-                    if (ResponseStatus == 2)
+                    if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                     {
                         command[2] = Output.getSensorCommand(DaliResponse, flag);
                         if (flag == 0)
@@ -2893,13 +2893,13 @@ namespace DaliSystem
                     //time
                     WriteToDali(DaliAddress, 0x02, 0x02, false, out DaliResponse, out ResponseStatus);
                     WriteToDali(DaliAddress, 0x05, (byte)j, true, out DaliResponse, out ResponseStatus);
-                    if (ResponseStatus == 2)
+                    if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                     {
                         time[0] = Output.getSensorTime(DaliResponse);
                     }
                     WriteToDali(DaliAddress, 0x02, 0x04, false, out DaliResponse, out ResponseStatus);
                     WriteToDali(DaliAddress, 0x05, (byte)j, true, out DaliResponse, out ResponseStatus);
-                    if (ResponseStatus == 2)
+                    if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                     {
                         time[1] = Output.getSensorTime(DaliResponse);
                     }
@@ -2916,7 +2916,7 @@ namespace DaliSystem
                 Parameter.SensorparameterRead[address, j + 8] = true;
                 WriteToDali(DaliAddress, 0x02, 0x08, false, out DaliResponse, out ResponseStatus);
                 WriteToDali(DaliAddress, 0x05, (byte)(j + 8), true, out DaliResponse, out ResponseStatus);
-                if (ResponseStatus == 2)
+                if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     target_1 = new int[2];
                     target_1 = Output.getSensorTarget(DaliResponse);
@@ -2929,7 +2929,7 @@ namespace DaliSystem
                     //a
                     WriteToDali(DaliAddress, 0x02, 0x00, false, out DaliResponse, out ResponseStatus);
                     WriteToDali(DaliAddress, 0x05, (byte)(j + 8), true, out DaliResponse, out ResponseStatus);
-                    if (ResponseStatus == 2)
+                    if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                     {
                         int[] target_2 = {  - 1  ,  - 1  , 1  };
                         target_2 = Output.getSensorTarget(DaliResponse);
@@ -2939,7 +2939,7 @@ namespace DaliSystem
                     }
                     WriteToDali(DaliAddress, 0x02, 0x01, false, out DaliResponse, out ResponseStatus);
                     WriteToDali(DaliAddress, 0x05, (byte)(j + 8), true, out DaliResponse, out ResponseStatus);
-                    if (ResponseStatus == 2)
+                    if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                     {
                         command[0] = Output.getSensorCommand(DaliResponse, flag);
                         if (flag == 0)
@@ -2950,7 +2950,7 @@ namespace DaliSystem
                     //b
                     WriteToDali(DaliAddress, 0x02, 0x03, false, out DaliResponse, out ResponseStatus);
                     WriteToDali(DaliAddress, 0x05, (byte)(j + 8), true, out DaliResponse, out ResponseStatus);
-                    if (ResponseStatus == 2)
+                    if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                     {
                         command[1] = Output.getSensorCommand(DaliResponse, flag);
                         if (flag == 0)
@@ -2961,7 +2961,7 @@ namespace DaliSystem
                     //c
                     WriteToDali(DaliAddress, 0x02, 0x05, false, out DaliResponse, out ResponseStatus);
                     WriteToDali(DaliAddress, 0x05, (byte)(j + 8), true, out DaliResponse, out ResponseStatus);
-                    if (ResponseStatus == 2)
+                    if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                     {
                         command[2] = Output.getSensorCommand(DaliResponse, flag);
                         if (flag == 0)
@@ -2972,13 +2972,13 @@ namespace DaliSystem
                     //time
                     WriteToDali(DaliAddress, 0x02, 0x02, false, out DaliResponse, out ResponseStatus);
                     WriteToDali(DaliAddress, 0x05, (byte)(j + 8), true, out DaliResponse, out ResponseStatus);
-                    if (ResponseStatus == 2)
+                    if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                     {
                         time[0] = Output.getSensorTime(DaliResponse);
                     }
                     WriteToDali(DaliAddress, 0x02, 0x04, false, out DaliResponse, out ResponseStatus);
                     WriteToDali(DaliAddress, 0x05, (byte)(j + 8), true, out DaliResponse, out ResponseStatus);
-                    if (ResponseStatus == 2)
+                    if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                     {
                         time[1] = Output.getSensorTime(DaliResponse);
                     }
@@ -3009,12 +3009,12 @@ namespace DaliSystem
 
             int flag = 1;
             WriteToDali(DaliAddress, 0x00, 0x0e, true, out DaliResponse, out ResponseStatus);
-            if (ResponseStatus == 2)
+            if (ResponseStatus == DALI_Handle.RESPONSE_YES)
             {
                 Parameter.daliParameter.daliSensor[address].VERSION = DaliResponse;
             }
             WriteToDali(DaliAddress, 0x00, 136, true, out DaliResponse, out ResponseStatus);
-            if (ResponseStatus == 2)
+            if (ResponseStatus == DALI_Handle.RESPONSE_YES)
             {
                 if (DaliResponse == 0x03)
                 {
@@ -3026,19 +3026,19 @@ namespace DaliSystem
                 }
             }
             WriteToDali(DaliAddress, 0x00, 0x0e, true, out DaliResponse, out ResponseStatus);
-            if (ResponseStatus == 2)
+            if (ResponseStatus == DALI_Handle.RESPONSE_YES)
             {
                 Parameter.daliParameter.daliSensor[address].VERSION = DaliResponse;
             }
             WriteToDali(DaliAddress, 0x02, 0x10, false, out DaliResponse, out ResponseStatus);//scan
             WriteToDali(DaliAddress, 0x05, 0x00, true, out DaliResponse, out ResponseStatus);
-            if (ResponseStatus == 2)
+            if (ResponseStatus == DALI_Handle.RESPONSE_YES)
             {
                 Parameter.daliParameter.daliSensor[address].ENABLE1 = DaliResponse;
             }
             WriteToDali(DaliAddress, 0x02, 0x13, false, out DaliResponse, out ResponseStatus);
             WriteToDali(DaliAddress, 0x05, 0x00, true, out DaliResponse, out ResponseStatus);
-            if (ResponseStatus == 2)
+            if (ResponseStatus == DALI_Handle.RESPONSE_YES)
             {
                 Parameter.daliParameter.daliSensor[address].MASK1 = DaliResponse;
             }
@@ -3050,7 +3050,7 @@ namespace DaliSystem
                 Parameter.SensorparameterRead[address, j] = true;
                 WriteToDali(DaliAddress, 0x02, 0x14, false, out DaliResponse, out ResponseStatus);
                 WriteToDali(DaliAddress, 0x05, (byte)j, true, out DaliResponse, out ResponseStatus);
-                if (ResponseStatus == 2)
+                if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     target_1 = new int[2];
                     target_1 = Output.getSensorTarget(DaliResponse);
@@ -3064,7 +3064,7 @@ namespace DaliSystem
 
                     WriteToDali(DaliAddress, 0x02, 0x07, false, out DaliResponse, out ResponseStatus);
                     WriteToDali(DaliAddress, 0x05, (byte)j, true, out DaliResponse, out ResponseStatus);
-                    if (ResponseStatus == 2)
+                    if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                     {
                         int[] target_2 = {  - 1  ,  - 1  , 1  };
                         target_2 = Output.getSensorTarget(DaliResponse);
@@ -3074,7 +3074,7 @@ namespace DaliSystem
                     }
                     WriteToDali(DaliAddress, 0x02, 0x0c, false, out DaliResponse, out ResponseStatus);
                     WriteToDali(DaliAddress, 0x05, (byte)j, true, out DaliResponse, out ResponseStatus);
-                    if (ResponseStatus == 2)
+                    if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                     {
                         command[0] = Output.getSensorCommand(DaliResponse, flag);
                         if (flag == 0)
@@ -3084,7 +3084,7 @@ namespace DaliSystem
                     }
                     WriteToDali(DaliAddress, 0x02, 0x0d, false, out DaliResponse, out ResponseStatus);
                     WriteToDali(DaliAddress, 0x05, (byte)j, true, out DaliResponse, out ResponseStatus);
-                    if (ResponseStatus == 2)
+                    if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                     {
                         command[1] = Output.getSensorCommand(DaliResponse, flag);
                         if (flag == 0)
@@ -3109,13 +3109,13 @@ namespace DaliSystem
                     lmax = (DaliResponse << 8) | lmax;
                     WriteToDali(DaliAddress, 0x02, 0x0e, false, out DaliResponse, out ResponseStatus);
                     WriteToDali(DaliAddress, 0x05, (byte)j, true, out DaliResponse, out ResponseStatus);
-                    if (ResponseStatus == 2)
+                    if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                     {
                         lux = DaliResponse;
                     }
                     WriteToDali(DaliAddress, 0x02, 0x0f, false, out DaliResponse, out ResponseStatus);
                     WriteToDali(DaliAddress, 0x05, (byte)j, true, out DaliResponse, out ResponseStatus);
-                    if (ResponseStatus == 2)
+                    if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                     {
                         tim = DaliResponse;
                     }
@@ -3150,12 +3150,12 @@ namespace DaliSystem
 
             int flag = 1;
             WriteToDali(DaliAddress, 0x00, 0x0e, true, out DaliResponse, out ResponseStatus);
-            if (ResponseStatus == 2)
+            if (ResponseStatus == DALI_Handle.RESPONSE_YES)
             {
                 Parameter.daliParameter.daliSensor[address].VERSION = DaliResponse;
             }
             WriteToDali(DaliAddress, 0x00, 136, true, out DaliResponse, out ResponseStatus);
-            if (ResponseStatus == 2)
+            if (ResponseStatus == DALI_Handle.RESPONSE_YES)
             {
                 if (DaliResponse == 0x03)
                 {
@@ -3167,19 +3167,19 @@ namespace DaliSystem
                 }
             }
             WriteToDali(DaliAddress, 0x00, 0x0e, true, out DaliResponse, out ResponseStatus);
-            if (ResponseStatus == 2)
+            if (ResponseStatus == DALI_Handle.RESPONSE_YES)
             {
                 Parameter.daliParameter.daliSensor[address].VERSION = DaliResponse;
             }
             WriteToDali(DaliAddress, 0x02, 0x10, false, out DaliResponse, out ResponseStatus);//scan
             WriteToDali(DaliAddress, 0x05, 0x00, true, out DaliResponse, out ResponseStatus);
-            if (ResponseStatus == 2)
+            if (ResponseStatus == DALI_Handle.RESPONSE_YES)
             {
                 Parameter.daliParameter.daliSensor[address].ENABLE1 = DaliResponse;
             }
             WriteToDali(DaliAddress, 0x02, 0x13, false, out DaliResponse, out ResponseStatus);
             WriteToDali(DaliAddress, 0x05, 0x00, true, out DaliResponse, out ResponseStatus);
-            if (ResponseStatus == 2)
+            if (ResponseStatus == DALI_Handle.RESPONSE_YES)
             {
                 Parameter.daliParameter.daliSensor[address].MASK1 = DaliResponse;
             }
@@ -3191,7 +3191,7 @@ namespace DaliSystem
                 Parameter.SensorparameterRead[address, j] = true;
                 WriteToDali(DaliAddress, 0x02, 0x14, false, out DaliResponse, out ResponseStatus);
                 WriteToDali(DaliAddress, 0x05, (byte)j, true, out DaliResponse, out ResponseStatus);
-                if (ResponseStatus == 2)
+                if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                 {
                     target_1 = new int[2];
                     target_1 = Output.getSensorTarget(DaliResponse);
@@ -3205,7 +3205,7 @@ namespace DaliSystem
 
                     WriteToDali(DaliAddress, 0x02, 0x07, false, out DaliResponse, out ResponseStatus);
                     WriteToDali(DaliAddress, 0x05, (byte)j, true, out DaliResponse, out ResponseStatus);
-                    if (ResponseStatus == 2)
+                    if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                     {
                         int[] target_2 = {  - 1  ,  - 1  , 1  };
                         target_2 = Output.getSensorTarget(DaliResponse);
@@ -3228,7 +3228,7 @@ namespace DaliSystem
 
                     WriteToDali(DaliAddress, 0x02, 0x0c, false, out DaliResponse, out ResponseStatus);
                     WriteToDali(DaliAddress, 0x05, (byte)j, true, out DaliResponse, out ResponseStatus);
-                    if (ResponseStatus == 2)
+                    if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                     {
                         // mode comes from the last command decoded. If the 0x0D read fails it
                         // keeps the value from 0x0C, and across events it carries over from the
@@ -3241,7 +3241,7 @@ namespace DaliSystem
                     }
                     WriteToDali(DaliAddress, 0x02, 0x0d, false, out DaliResponse, out ResponseStatus);
                     WriteToDali(DaliAddress, 0x05, (byte)j, true, out DaliResponse, out ResponseStatus);
-                    if (ResponseStatus == 2)
+                    if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                     {
                         command[1] = Output.getSensorCommand(DaliResponse, flag, out mode);
                         if (flag == 0)
@@ -3278,7 +3278,7 @@ namespace DaliSystem
             }
             //########判断设备状态##########
             WriteToDali(DaliAddress, 0x00, 155, true, out DaliResponse, out ResponseStatus);
-            if (DaliResponse == 0x01 && ResponseStatus == 2)
+            if (DaliResponse == 0x01 && ResponseStatus == DALI_Handle.RESPONSE_YES)
             {
                 Parameter.daliParameter.daliMC[address].VOICE = true;
             }
@@ -3416,11 +3416,11 @@ namespace DaliSystem
                         // 3 also counts as present but skips the type read, so DEVICE_TYPE keeps
                         // its earlier value.
                         WriteToDali((byte)(((byte)AddressList[gear]) * 2 + 1), 0x91, true, out DaliResponse, out ResponseStatus);
-                        if (ResponseStatus == 2 && DaliResponse == 0xFF)
+                        if (ResponseStatus == DALI_Handle.RESPONSE_YES && DaliResponse == 0xFF)
                         {
                             Parameter.daliParameter.daliECG[(int)(AddressList[gear])].ADDRESS_ASSIGNED = true;
                             WriteToDali((byte)(((byte)AddressList[gear]) * 2 + 1), 0x99, true, out DaliResponse, out ResponseStatus);
-                            if (ResponseStatus == 2)
+                            if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                             {
                                 Parameter.daliParameter.daliECG[(int)(AddressList[gear])].DEVICE_TYPE = DaliResponse;
                             }
@@ -3516,11 +3516,11 @@ namespace DaliSystem
                     {
                         WriteToDali((byte)(((byte)(AddressList[gear])) * 2 + 1), 0x91, true, out DaliResponse, out ResponseStatus);
 
-                        if (ResponseStatus == 2 && DaliResponse == 0xFF)
+                        if (ResponseStatus == DALI_Handle.RESPONSE_YES && DaliResponse == 0xFF)
                         {
                             Parameter.daliParameter.daliECG[(int)(AddressList[gear])].ADDRESS_ASSIGNED = true;
                             WriteToDali((byte)(((byte)(AddressList[gear])) * 2 + 1), 0x99, true, out DaliResponse, out ResponseStatus);
-                            if (ResponseStatus == 2)
+                            if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                             {
                                 Parameter.daliParameter.daliECG[(int)(AddressList[gear])].DEVICE_TYPE = DaliResponse;
                             }
@@ -3614,13 +3614,13 @@ namespace DaliSystem
                         // Unlike the gear and group probes, status 2 with a reply other than 0xFF
                         // leaves ADDRESS_ASSIGNED as it was.
                         WriteToDali((byte)(((byte)(AddressList[gear])) * 2 + 1), 0x91, true, out DaliResponse, out ResponseStatus);
-                        if (ResponseStatus == 2)
+                        if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                         {
                             if (DaliResponse == 0xFF)
                             {
                                 Parameter.daliParameter.daliECG[(int)(AddressList[gear])].ADDRESS_ASSIGNED = true;
                                 WriteToDali((byte)(((byte)(AddressList[gear])) * 2 + 1), 0x99, true, out DaliResponse, out ResponseStatus);
-                                if (ResponseStatus == 2)
+                                if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                                 {
                                     Parameter.daliParameter.daliECG[(int)(AddressList[gear])].DEVICE_TYPE = DaliResponse;
                                 }
@@ -3728,7 +3728,7 @@ namespace DaliSystem
                         // third byte. Reply 1 with status 2, or status 3, counts as present. The
                         // type is asked for at every address and set to 0 when there is no answer.
                         WriteToDali((byte)mc, 0x24, (byte)mc, true, out DaliResponse, out ResponseStatus);
-                        if (ResponseStatus == 2 && DaliResponse == 1)
+                        if (ResponseStatus == DALI_Handle.RESPONSE_YES && DaliResponse == 1)
                         {
                             Parameter.daliParameter.daliMC[mc].ADDRESS_ASSIGNED = true;
                         }
@@ -3743,7 +3743,7 @@ namespace DaliSystem
 
                         //读取设备类型
                         WriteToDali((byte)mc, 0x00, 0x06, true, out DaliResponse, out ResponseStatus);
-                        if (ResponseStatus == 2)
+                        if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                         {
                             Parameter.daliParameter.daliMC[mc].DEVICE_TYPE = DaliResponse;
                         }
@@ -3786,7 +3786,7 @@ namespace DaliSystem
                             frmParent.dgvX_MC.CurrentCell = frmParent.dgvX_MC[0, mc];
                             address = (byte)Convert.ToInt32(frmParent.dgvX_MC.Rows[mc].Cells[0].Value.ToString());
                             WriteToDali(address, 0x00, 0x06, true, out DaliResponse, out ResponseStatus);
-                            if (ResponseStatus == 2)
+                            if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                             {
                                 Parameter.daliParameter.daliMC[address].DEVICE_TYPE = DaliResponse;
                             }
@@ -3826,7 +3826,7 @@ namespace DaliSystem
                         // Sensors are probed at bus addresses 65–128 (sensor + 64) and stored at
                         // index sensor (1–64).
                         WriteToDali((byte)(sensor + 64), 0x24, (byte)(sensor + 64), true, out DaliResponse, out ResponseStatus);
-                        if (ResponseStatus == 2 && DaliResponse == 1)
+                        if (ResponseStatus == DALI_Handle.RESPONSE_YES && DaliResponse == 1)
                         {
                             Parameter.daliParameter.daliSensor[sensor].ADDRESS_ASSIGNED = true;
                             Parameter.daliParameter.daliSensor[sensor].ADDRESS = (byte)(sensor + 64);
@@ -3876,7 +3876,7 @@ namespace DaliSystem
                             int address_1 = Convert.ToInt32(frmParent.dgvX_Sensor.Rows[sensor].Cells[0].Value.ToString()) - 64;
                             //device type
                             WriteToDali(address, 0x00, 0x06, true, out DaliResponse, out ResponseStatus);
-                            if (ResponseStatus == 2)
+                            if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                             {
                                 Parameter.daliParameter.daliSensor[address_1].TYPE = DaliResponse;
                             }
@@ -3926,7 +3926,7 @@ namespace DaliSystem
                         WriteToDali((byte)(sensor + 64), 0x00, 136, true, out DaliResponse, out ResponseStatus);
                         // ENABLE only changes on a status-2 reply, so a sensor that does not
                         // answer keeps its earlier flag and may still be re-enabled at the end.
-                        if (ResponseStatus == 2)
+                        if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                         {
                             if (DaliResponse == 0x03)
                             {

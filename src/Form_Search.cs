@@ -40,10 +40,10 @@ namespace DaliSystem
             {
                 Log("    Receive:" + responseStatus.ToString("X2") + "," + response.ToString("X2"));
                 // Only statuses 1, 2 and 3 count as a reply. For anything else both outputs are
-                // zeroed and the result is false, so callers testing ResponseStatus == 2 or
+                // zeroed and the result is false, so callers testing ResponseStatus == DALI_Handle.RESPONSE_YES or
                 // Response == 1 see a failed read as a mismatch. The list entry above shows the
                 // raw values from before this reset.
-                if (responseStatus != 1 && responseStatus != 2 && responseStatus != 3)
+                if (responseStatus != 1 && responseStatus != DALI_Handle.RESPONSE_YES && responseStatus != 3)
                 {
                     response = 0;
                     responseStatus = 0;
@@ -112,7 +112,7 @@ namespace DaliSystem
             // Polls until a reply of status 2 with value 1, for at most 900000 ms (15 minutes).
             // The window starts after the first pair, so the 37 pair and the 30 ms pause count
             // against it.
-            while ((ResponseStatus != 2 || Response != 1) && stopWatch.ElapsedMilliseconds < 900000)
+            while ((ResponseStatus != DALI_Handle.RESPONSE_YES || Response != 1) && stopWatch.ElapsedMilliseconds < 900000)
             {
                 WriteToDali(0xff, 0, 5, true, out Response, out ResponseStatus);
                 // FindTheHid is tried only when the TCP link is down. If it also fails, the loop
@@ -126,7 +126,7 @@ namespace DaliSystem
                 }
             }
 
-            if (ResponseStatus == 2 && Response == 1)
+            if (ResponseStatus == DALI_Handle.RESPONSE_YES && Response == 1)
             {
                 // Addresses 1 to 112 inclusive are tried, so daliMC needs at least 113 entries;
                 // index 0 is not used here. Only addresses marked ADDRESS_ASSIGNED are queried.
@@ -137,12 +137,12 @@ namespace DaliSystem
                     if (Parameter.daliParameter.daliMC[i].ADDRESS_ASSIGNED == true)
                     {
                         WriteToDali(0xff, 36, (byte)i, true, out Response, out ResponseStatus); 
-                        if (Response == 1 && ResponseStatus == 2)
+                        if (Response == 1 && ResponseStatus == DALI_Handle.RESPONSE_YES)
                         {
                             // A panel is accepted only when two consecutive queries both return
                             // status 2 with value 1.
                             WriteToDali(0xff, 36, (byte)i, true, out Response, out ResponseStatus); 
-                            if (Response == 1 && ResponseStatus == 2)
+                            if (Response == 1 && ResponseStatus == DALI_Handle.RESPONSE_YES)
                             {
                                 ok = true;
                                 address = (byte)i;
@@ -162,7 +162,7 @@ namespace DaliSystem
                     WriteToDali(address, 0, 6, true, out Response, out ResponseStatus);
                     // Only status 2 stores the reply. A failed read records device type 0, which
                     // then takes the ReadMC path.
-                    if (ResponseStatus == 2)
+                    if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                     {
                         Parameter.daliParameter.daliMC[address].DEVICE_TYPE = Response;
                     }
@@ -280,7 +280,7 @@ namespace DaliSystem
             WriteToDali(address, 0, 155, true, out Response, out ResponseStatus); //读取 语音提示
             // VOICE is true only for status 2 with value 1. A failed read and any other value both
             // give false.
-            if (ResponseStatus == 2 && Response == 1)
+            if (ResponseStatus == DALI_Handle.RESPONSE_YES && Response == 1)
             {
                 Parameter.daliParameter.daliMC[address].VOICE = true;
             }
@@ -293,7 +293,7 @@ namespace DaliSystem
             // If this type read fails, nothing else is read. The panel's COM_x, DAP_x, DT_x and
             // TARGET fields keep their earlier values; only DEVICE_TYPE, VOICE and the
             // MCparameterRead flags were refreshed.
-            if (ResponseStatus == 2)
+            if (ResponseStatus == DALI_Handle.RESPONSE_YES)
             {
                 // bin is MSB-first: bin[7] is bit 0, bin[6] bit 1, bin[5] bit 2, bin[4] bit 3 and
                 // bin[3] bit 4; bits 7 to 5 are not examined. Example: 0x13 ("00010011") means
@@ -308,18 +308,18 @@ namespace DaliSystem
                 if (bin[6].ToString().Equals("1"))// 按键一是双按键。
                 {
                     WriteToDali(address, 0, 140, true, out Response, out ResponseStatus); //读取 按键通道
-                    if (ResponseStatus == 2) { target = getDeviceTarget(Response, address); }
+                    if (ResponseStatus == DALI_Handle.RESPONSE_YES) { target = getDeviceTarget(Response, address); }
                     WriteToDali(address, 0, 142, true, out Response, out ResponseStatus); //读取 命令1
-                    if (ResponseStatus == 2) { getDeviceCommand(address, Response, target, 2); }
+                    if (ResponseStatus == DALI_Handle.RESPONSE_YES) { getDeviceCommand(address, Response, target, 2); }
                     if (bin[7].ToString().Equals("1")) // 有单击事件
                     {
                         WriteToDali(address, 0, 141, true, out Response, out ResponseStatus); 
-                        if (ResponseStatus == 2) { getDeviceCommand(address, Response, target, 1); }
+                        if (ResponseStatus == DALI_Handle.RESPONSE_YES) { getDeviceCommand(address, Response, target, 1); }
                     }
                     WriteToDali(address, 0, 151, true, out Response, out ResponseStatus); //读取 按键按下最大时间
                     // When the time read fails, 255 is passed so that DT_AB becomes -1 rather than
                     // keeping an older value.
-                    if (ResponseStatus == 2) { getDeviceTime(Response, address, 1); }
+                    if (ResponseStatus == DALI_Handle.RESPONSE_YES) { getDeviceTime(Response, address, 1); }
                     else { getDeviceTime(255, address, 1); }// if the data is no Response ,value=255
                 }
                 else
@@ -331,9 +331,9 @@ namespace DaliSystem
                     if (bin[7].ToString().Equals("1"))// 有单击事件
                     {
                         WriteToDali(address, 0, 140, true, out Response, out ResponseStatus); //读取 按键通道
-                        if (ResponseStatus == 2) { target = getDeviceTarget(Response, address); }
+                        if (ResponseStatus == DALI_Handle.RESPONSE_YES) { target = getDeviceTarget(Response, address); }
                         WriteToDali(address, 0, 141, true, out Response, out ResponseStatus); //读取 命令1
-                        if (ResponseStatus == 2) { getDeviceCommand(address, Response, target, 1); }
+                        if (ResponseStatus == DALI_Handle.RESPONSE_YES) { getDeviceCommand(address, Response, target, 1); }
                     }
                     else
                     {
@@ -346,14 +346,14 @@ namespace DaliSystem
                 if (bin[4].ToString().Equals("1"))// 按键二是双按键。  04
                 {
                     WriteToDali(address, 0, 143, true, out Response, out ResponseStatus); //读取 按键通道
-                    if (ResponseStatus == 2) { target = getDeviceTarget(Response, address); }
+                    if (ResponseStatus == DALI_Handle.RESPONSE_YES) { target = getDeviceTarget(Response, address); }
                     WriteToDali(address, 0, 145, true, out Response, out ResponseStatus); //读取 命令1
-                    if (ResponseStatus == 2) { getDeviceCommand(address, Response, target, 4); }
+                    if (ResponseStatus == DALI_Handle.RESPONSE_YES) { getDeviceCommand(address, Response, target, 4); }
                     WriteToDali(address, 0, 144, true, out Response, out ResponseStatus); //读取 命令2
-                    if (ResponseStatus == 2) { getDeviceCommand(address, Response, target, 3); }
+                    if (ResponseStatus == DALI_Handle.RESPONSE_YES) { getDeviceCommand(address, Response, target, 3); }
                     WriteToDali(address, 0, 137, true, out Response, out ResponseStatus); //读取 按键按下最大时间
                     // Unlike button one's time, a failed read here leaves DT_CD unchanged.
-                    if (ResponseStatus == 2) { getDeviceTime(Response, address, 2); }
+                    if (ResponseStatus == DALI_Handle.RESPONSE_YES) { getDeviceTime(Response, address, 2); }
                 }
                 else
                 {
@@ -365,22 +365,22 @@ namespace DaliSystem
                     if (bin[5].ToString().Equals("1"))// 按键二有单击事件  05
                     {
                         WriteToDali(address, 0, 143, true, out Response, out ResponseStatus); //读取 按键通道
-                        if (ResponseStatus == 2) { target = getDeviceTarget(Response, address); }
+                        if (ResponseStatus == DALI_Handle.RESPONSE_YES) { target = getDeviceTarget(Response, address); }
 
                         WriteToDali(address, 0, 144, true, out Response, out ResponseStatus); //01读取 命令2
-                        if (ResponseStatus == 2) { getDeviceCommand(address, Response, target, 3); }
+                        if (ResponseStatus == DALI_Handle.RESPONSE_YES) { getDeviceCommand(address, Response, target, 3); }
                         WriteToDali(address, 0, 137, true, out Response, out ResponseStatus); //读取 按键按下最大时间
-                        if (ResponseStatus == 2) { getDeviceTime(Response, address, 2); }
+                        if (ResponseStatus == DALI_Handle.RESPONSE_YES) { getDeviceTime(Response, address, 2); }
                     }
                 }
 
                 if (bin[3].ToString().Equals("1")) // 按键三有事件 03
                 {
                     WriteToDali(address, 0, 146, true, out Response, out ResponseStatus); 
-                    if (ResponseStatus == 2) { target = getDeviceTarget(Response, address); }
+                    if (ResponseStatus == DALI_Handle.RESPONSE_YES) { target = getDeviceTarget(Response, address); }
                     WriteToDali(address, 0, 147, true, out Response, out ResponseStatus); 
                     WriteToDali(address, 0, 148, true, out Response, out ResponseStatus); //读取 命令
-                    if (ResponseStatus == 2)
+                    if (ResponseStatus == DALI_Handle.RESPONSE_YES)
                     {
                         getDeviceCommand(address, Response, target, 5);
                     }
@@ -1059,7 +1059,7 @@ namespace DaliSystem
             }
 
             WriteToDali(add, 0, 155, true, out Response, out ResponseStatus); //读取 语音提示
-            if (ResponseStatus == 2 && Response == 1)
+            if (ResponseStatus == DALI_Handle.RESPONSE_YES && Response == 1)
             {
                 Parameter.daliParameter.daliMC[address].VOICE = true;
             }
@@ -1068,7 +1068,7 @@ namespace DaliSystem
                 Parameter.daliParameter.daliMC[address].VOICE = false;
             }
             WriteToDali(add, 0, 136, true, out Response, out ResponseStatus); //读取 按键一类型
-            if (ResponseStatus == 2)
+            if (ResponseStatus == DALI_Handle.RESPONSE_YES)
             {
                 int target = 0;
                 // Only type replies 1 and 3 are handled. Any other value leaves all command fields
@@ -1076,9 +1076,9 @@ namespace DaliSystem
                 if (Response == 1)//按独立键①。
                 {
                     WriteToDali(add, 0, 140, true, out Response, out ResponseStatus); //读取 按键为旋转按键按下后，所存储的地址。
-                    if (ResponseStatus == 2) { target = getDeviceTarget(Response, add); }
+                    if (ResponseStatus == DALI_Handle.RESPONSE_YES) { target = getDeviceTarget(Response, add); }
                     WriteToDali(add, 0, 141, true, out Response, out ResponseStatus); //读取 按②调节DIM值 向下
-                    if (ResponseStatus == 2) { getDeviceCommand(add, Response, target, 1); }
+                    if (ResponseStatus == DALI_Handle.RESPONSE_YES) { getDeviceCommand(add, Response, target, 1); }
 
                     WriteToDali(add, 0, 156, true, out Response, out ResponseStatus); //读取建渐明渐暗
                     WriteToDali(add, 0, 157, true, out Response, out ResponseStatus); //读取建渐明渐暗
@@ -1101,12 +1101,12 @@ namespace DaliSystem
                 else if (Response == 3)//按组合键③
                 {
                     WriteToDali(add, 0, 140, true, out Response, out ResponseStatus); //读取 按键为旋转按键按下后，所存储的地址。
-                    if (ResponseStatus == 2) { target = getDeviceTarget(Response, add); }
+                    if (ResponseStatus == DALI_Handle.RESPONSE_YES) { target = getDeviceTarget(Response, add); }
                     WriteToDali(add, 0, 142, true, out Response, out ResponseStatus); //读取 按③调节DIM值 上升
                     // Slot 3, so this reply lands in COM_C, or in DAP_C when target is 0.
-                    if (ResponseStatus == 2) { getDeviceCommand(add, Response, target, 3); }
+                    if (ResponseStatus == DALI_Handle.RESPONSE_YES) { getDeviceCommand(add, Response, target, 3); }
                     WriteToDali(add, 0, 141, true, out Response, out ResponseStatus); //读取 按②单击播放场景
-                    if (ResponseStatus == 2) { getDeviceCommand(add, Response, target, 1); }
+                    if (ResponseStatus == DALI_Handle.RESPONSE_YES) { getDeviceCommand(add, Response, target, 1); }
 
                     WriteToDali(add, 0, 156, true, out Response, out ResponseStatus); //读取建渐明渐暗
                     WriteToDali(add, 0, 157, true, out Response, out ResponseStatus); //读取建渐明渐暗(标志)
