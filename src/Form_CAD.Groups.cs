@@ -253,8 +253,8 @@ namespace DaliSystem
                     {
                         BLOCK_BUTTONGROUP_STRUCT button = BlockButtonGroup[i];
 
-                        decimal  pwidth = (decimal)(float)BlockSize.location.X;
-                        decimal  pheight = (decimal)(float)BlockSize.location.Y;
+                        decimal  pwidth = (decimal)BlockSize.location.X;
+                        decimal  pheight = (decimal)BlockSize.location.Y;
 
                         Point cadImagelc = new Point((panel_CADLay.Width - btCAD.Width) / 2, (panel_CADLay.Height - btCAD.Height) / 2);
                         Point ptsp = new Point(e.X - this.panel_CADLay.PointToScreen(new Point(0, 0)).X, e.Y - this.panel_CADLay.PointToScreen(new Point(0, 0)).Y);

@@ -3512,7 +3512,7 @@ namespace DaliSystem
             WriteToDali(daliAddress, sceneNum, true, out daliResponse, out responseStatus);
             if (responseStatus == DALI_Handle.RESPONSE_YES)
             {
-                if (daliResponse == (byte)0xFF)
+                if (daliResponse == 0xFF)
                 {
                     DaliClass.setScene(address, scene, (int)0xFF);
                 }
@@ -3819,7 +3819,7 @@ namespace DaliSystem
                         switch (responseStatus)
                         {
                             case DALI_Handle.RESPONSE_YES:
-                                if (daliResponse == (byte)0xFF)
+                                if (daliResponse == 0xFF)
                                 {
                                     Parameter.daliParameter.daliECG[AddressList[gear_num]].ADDRESS_ASSIGNED = true;
                                     Parameter.daliParameter.daliECG[AddressList[gear_num]].SHORT_ADDRESS = (byte)AddressList[gear_num];
