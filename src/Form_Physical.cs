@@ -175,7 +175,8 @@ namespace DaliSystem
                     if (response_ok == DALI_Handle.RESPONSE_YES && (response == 1))
                     {
                         // Above 64 the extra query must succeed before programming. If it fails,
-                        // the run restarts from INITIALISE with Phy_start unchanged.
+                        // the run restarts from INITIALISE with Phy_start unchanged. Type 2 asks it
+                        // in PROGRAM_SHORT_ADDRESS_2, once the free address is known.
                         if (Phy_start > 64 && Type != 2)
                         {
                             WriteToDali(0xFF, 0, 161, true, out response, out response_ok);
