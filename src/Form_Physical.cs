@@ -174,46 +174,13 @@ namespace DaliSystem
                     WriteToDali(0xFF, 0, 5, true, out response, out response_ok);
                     if (response_ok == DALI_Handle.RESPONSE_YES && (response == 1))
                     {
-                        // Above 64 the extra query must succeed before programming. If it fails,
-                        // the run restarts from INITIALISE with Phy_start unchanged. Type 2 asks it
-                        // in PROGRAM_SHORT_ADDRESS_2, once the free address is known.
-                        if (Phy_start > 64 && Type != 2)
+                        if (Type == 1)
                         {
-                            WriteToDali(0xFF, 0, 161, true, out response, out response_ok);
-                            if (response_ok == DALI_Handle.RESPONSE_YES && (response == 1))
-                            {
-                                if (Type == 1)
-                                {
-                                    discoveryState = discovery_state.DISCOVERY_PROGRAM_SHORT_ADDRESS_1;
-                                }
-                                else if (Type == 2)
-                                {
-                                    discoveryState = discovery_state.DISCOVERY_PROGRAM_SHORT_ADDRESS_2;
-                                }
-                            }
-                            else
-                            {
-                                if (Parameter.language.Equals("Chinese"))
-                                {
-                                    ShowMessage("确定", "不支持64以上的地址。", "提示信息");
-                                }
-                                else
-                                {
-                                    ShowMessage("Confirm", "The device does not support more than 64 addresses.", "Prompt information");
-                                }
-                                discoveryState = discovery_state.DISCOVERY_INITIALISE;
-                            }
+                            discoveryState = discovery_state.DISCOVERY_PROGRAM_SHORT_ADDRESS_1;
                         }
-                        else
+                        else if (Type == 2)
                         {
-                            if (Type == 1)
-                            {
-                                discoveryState = discovery_state.DISCOVERY_PROGRAM_SHORT_ADDRESS_1;
-                            }
-                            else if (Type == 2)
-                            {
-                                discoveryState = discovery_state.DISCOVERY_PROGRAM_SHORT_ADDRESS_2;
-                            }
+                            discoveryState = discovery_state.DISCOVERY_PROGRAM_SHORT_ADDRESS_2;
                         }
                     }
                     else
@@ -223,6 +190,27 @@ namespace DaliSystem
                     timer1.Interval = 30;
                     break;
                 case discovery_state.DISCOVERY_PROGRAM_SHORT_ADDRESS_1:
+                    // Above 64 the extra query must succeed before programming. If it fails, the
+                    // run restarts from INITIALISE; Type 1 keeps its Phy_start, and Type 2 looks
+                    // for a free address again on the next press.
+                    if (Phy_start > 64)
+                    {
+                        WriteToDali(0xFF, 0, 161, true, out response, out response_ok);
+                        if (response_ok != DALI_Handle.RESPONSE_YES || response != 1)
+                        {
+                            if (Parameter.language.Equals("Chinese"))
+                            {
+                                ShowMessage("确定", "不支持64以上的地址。", "提示信息");
+                            }
+                            else
+                            {
+                                ShowMessage("Confirm", "The device does not support more than 64 addresses.", "Prompt information");
+                            }
+                            discoveryState = discovery_state.DISCOVERY_INITIALISE;
+                            timer1.Interval = 30;
+                            break;
+                        }
+                    }
                     WriteToDali(0xFF, 34, (byte)Phy_start, false, out response, out response_ok);
                     WriteToDali(0xFF, 34, (byte)Phy_start, false, out response, out response_ok);
                     discoveryState = discovery_state.DISCOVERY_SEARCH_3;
@@ -279,27 +267,8 @@ namespace DaliSystem
                         }
                         if (free_address != 0)
                         {
-                            if (free_address > 64)
-                            {
-                                WriteToDali(0xFF, 0, 161, true, out response, out response_ok);
-                            }
-                            if (free_address <= 64 || (response_ok == DALI_Handle.RESPONSE_YES && (response == 1)))
-                            {
-                                Phy_start = free_address; // Found new short address field
-                                discoveryState = discovery_state.DISCOVERY_PROGRAM_SHORT_ADDRESS_1;
-                            }
-                            else
-                            {
-                                if (Parameter.language.Equals("Chinese"))
-                                {
-                                    ShowMessage("确定", "不支持64以上的地址。", "提示信息");
-                                }
-                                else
-                                {
-                                    ShowMessage("Confirm", "The device does not support more than 64 addresses.", "Prompt information");
-                                }
-                                discoveryState = discovery_state.DISCOVERY_INITIALISE;
-                            }
+                            Phy_start = free_address; // Found new short address field
+                            discoveryState = discovery_state.DISCOVERY_PROGRAM_SHORT_ADDRESS_1;
                         }
                         else
                         {
