@@ -96,7 +96,6 @@ namespace DaliSystem
         private bool ChangeAddress(int OldAddress, int NewAddress)
         {
             bool flag = false;
-            bool flag1 = true;
             byte response;
             byte responseStatus;
             int NewAddressHigh = 0;
@@ -120,13 +119,10 @@ namespace DaliSystem
                 WriteToDali((byte)(NewAddress * 2 + 1), 0xc2, true, out response, out responseStatus);
                 if (responseStatus == DALI_Handle.RESPONSE_YES)
                 {
-                    flag1 = true;
                     NewAddressHigh = response;
                     newBytesRead++;
                     break;
                 }
-                else
-                    flag1 = false;
             }
             for (int i = 0; i < 3; i++)
             {
@@ -134,13 +130,10 @@ namespace DaliSystem
                 WriteToDali((byte)(NewAddress * 2 + 1), 0xc3, true, out response, out responseStatus);
                 if (responseStatus == DALI_Handle.RESPONSE_YES)
                 {
-                    flag1 = true;
                     NewAddressMiddle = response;
                     newBytesRead++;
                     break;
                 }
-                else
-                    flag1 = false;
             }
             for (int i = 0; i < 3; i++)
             {
@@ -148,13 +141,10 @@ namespace DaliSystem
                 WriteToDali((byte)(NewAddress * 2 + 1), 0xc4, true, out response, out responseStatus);
                 if (responseStatus == DALI_Handle.RESPONSE_YES)
                 {
-                    flag1 = true;
                     NewAddressLow = response;
                     newBytesRead++;
                     break;
                 }
-                else
-                    flag1 = false;
             }
             for (int i = 0; i < 3; i++)
             {
@@ -162,13 +152,10 @@ namespace DaliSystem
                 WriteToDali((byte)(OldAddress * 2 + 1), 0xc2, true, out response, out responseStatus);
                 if (responseStatus == DALI_Handle.RESPONSE_YES)
                 {
-                    flag1 = true;
                     OldAddressHigh = response;
                     oldBytesRead++;
                     break;
                 }
-                else
-                    flag1 = false;
             }
             for (int i = 0; i < 3; i++)
             {
@@ -176,13 +163,10 @@ namespace DaliSystem
                 WriteToDali((byte)(OldAddress * 2 + 1), 0xc3, true, out response, out responseStatus);
                 if (responseStatus == DALI_Handle.RESPONSE_YES)
                 {
-                    flag1 = true;
                     OldAddressMiddle = response;
                     oldBytesRead++;
                     break;
                 }
-                else
-                    flag1 = false;
             }
             for (int i = 0; i < 3; i++)
             {
@@ -190,18 +174,15 @@ namespace DaliSystem
                 WriteToDali((byte)(OldAddress * 2 + 1), 0xc4, true, out response, out responseStatus);
                 if (responseStatus == DALI_Handle.RESPONSE_YES)
                 {
-                    flag1 = true;
                     OldAddressLow = response;
                     oldBytesRead++;
                     break;
                 }
-                else
-                    flag1 = false;
             }
 
             // Nothing is sent to the bus unless flag1 is true. When it is false the method returns
             // false and both devices keep their old addresses.
-            flag1 = oldBytesRead == 3 && (newBytesRead == 3 || !Parameter.daliParameter.daliECG[NewAddress].ADDRESS_ASSIGNED);
+            bool flag1 = oldBytesRead == 3 && (newBytesRead == 3 || !Parameter.daliParameter.daliECG[NewAddress].ADDRESS_ASSIGNED);
             if (flag1)
             {
                 // DTR0 is set to 0xFF and then stored as the short address (0x80), which deletes
