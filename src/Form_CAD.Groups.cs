@@ -375,7 +375,7 @@ namespace DaliSystem
         {
             for (int i = 0; i < BlockButtonGroup.Count; i++) 
             {
-                if (BlockButtonGroup[i].index == int.Parse(this.listView_groupDetail.SelectedItems[0].Name.Replace("group", string.Empty))) 
+                if (BlockButtonGroup[i].index == int.Parse(this.listView_groupPanel.SelectedItems[0].Name.Replace("group", string.Empty))) 
                 {
                     string[] sname = new string[BlockButtonGroup[i].button.Count];
                     Point[] pt = new Point[sname.Length];

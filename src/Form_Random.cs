@@ -128,11 +128,11 @@ namespace DaliSystem
                 }
                 
             }
-            // While Error is set, the same frame is sent again. The out values come from the last
-            // attempt; the returned flag is the one computed before the retry.
+            // While Error is set, the same frame is sent again. The out values and the returned
+            // flag come from the last attempt.
             if (Error == true)
             {
-                WriteToDali(daliAddress, daliCommand, 
+                returnValue = WriteToDali(daliAddress, daliCommand, 
                     responseExpected, 
                     out response, out responseStatus, 
                     out Error);

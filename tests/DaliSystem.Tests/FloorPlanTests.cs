@@ -180,7 +180,8 @@ namespace DaliSystem.Tests
                     TestHelper.Get<TextBox>(editor, "textBox_Name").Text = "Door";
                     TestHelper.Get<Button>(editor, "button_OK").PerformClick();
                 });
-                TestHelper.Get<ListView>(plan, "listView_groupDetail").Items[0].Selected = true;
+                // The menu of the detail list edits the panel selected, whether or not the
+                // detail list's own item is selected.
                 Call(plan, "toolStripMenuItem_list_Click", null, EventArgs.Empty);
                 group = TestHelper.Get<IList>(plan, "BlockButtonGroup")[0];
                 IList inside = (IList)group.GetType().GetField("button").GetValue(group);
